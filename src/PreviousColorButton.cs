@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class PreviousColorButton : MonoBehaviour {
+	//MENOS
+	public GameObject verColor;
+
+	
+
+	// Use this for initialization
+	public void Start () {
+
+
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+
+	
+	}
+	
+	public void OnMouseUp(){
+		// The button is yellow after release and white while held.
+		guiTexture.color = Color.yellow;
+		// Steps backward through 8 colours, wrapping from 0 to 7. VarPublicas.listaColores needs
+		// at least 8 entries.
+		VarPublicas.indiceColor = VarPublicas.indiceColor - 1;
+		if (VarPublicas.indiceColor <= -1){
+			VarPublicas.indiceColor = 7;
+	
+		}
+		
+		verColor.guiTexture.color = VarPublicas.listaColores[VarPublicas.indiceColor];
+		
+					
+	    }
+
+	
+	public void OnMouseDown() {
+	guiTexture.color = Color.white;
+				}
+
+}

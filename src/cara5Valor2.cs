@@ -1,0 +1,40 @@
+using UnityEngine;
+
+[System.Serializable]
+public class cara5Valor2 : MonoBehaviour
+{
+	
+	public GameObject detector;
+	private dado script1;
+	public int numero;
+	
+	public cara5Valor2()
+	{
+		numero = 2;
+	}
+	
+	public virtual void  Awake()
+	{
+		script1 = (detector.gameObject.GetComponent("dado") as dado);
+	}
+	
+	/// <summary>
+	/// Entering the trigger reports this face's value to the die.
+	/// </summary>
+	public virtual void  OnTriggerEnter()
+	{
+		script1.resultado = numero;
+	}
+	
+	/// <summary>
+	/// Leaving the trigger clears the value, so a face that has rolled past does not count.
+	/// </summary>
+	public virtual void  OnTriggerExit()
+	{
+		script1.resultado = 0;
+	}
+	
+	public virtual void  Main()
+	{
+	}
+}
