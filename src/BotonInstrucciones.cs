@@ -28,8 +28,10 @@ public void Start () {
 /// closes and the menu buttons return.
 /// </summary>
 public void OnClick(){
+	if (i < 12) {
 	arrayIndicar[i].SetActive(false);
 	arrayPanel[i].SetActive(false);
+	}
 	i++;
 	if (i < 12) {
 	arrayIndicar[i].SetActive(true);

@@ -69,8 +69,8 @@ public class menuPpal : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		scriptCogerNombreActual = gameObject.GetComponent("cogerNombreActual") as cogerNombreActual;
-		// The component is looked up by the name "CambioColor" on the separate colour object.
-		scriptCambioColor = objetoConScriptColor.gameObject.GetComponent("CambioColor") as ColorSliderPicker;
+		// The colour picker is looked up by its class name on the separate colour object.
+		scriptCambioColor = objetoConScriptColor.gameObject.GetComponent("ColorSliderPicker") as ColorSliderPicker;
 		numeroJugadores = ObjNumeroJugadores.GetComponent<Text>();
 		yield return new WaitForSeconds(1);
 		scrollBar.value = 1f;
