@@ -12,8 +12,16 @@ public sealed class Sesion
 
 	public Sesion(int nivel, int jugadores = 2)
 	{
-		typeof(VarPublicas).TypeInitializer.Invoke(null, null);
 		VarPublicas.num = jugadores;
+		VarPublicas.tableroGrande = VarPublicas.musicaON = false;
+		VarPublicas.mostrarCompania = true;
+		new cogerNombreActual().RestaurarNombres();
+		for (int i = 0; i < 12; i++)
+		{
+			VarPublicas.colorGuardado[i] = new Color32(0, 255, 0, 255);
+			VarPublicas.listaAvatares[i] = new Texture2D(5, 5);
+			VarPublicas.listaAvataresCam[i] = new WebCamTexture();
+		}
 		Motor.Reiniciar();
 		Motor.Salida = salida;
 		Host = new Anfitrion(nivel);
