@@ -14,6 +14,8 @@ public class Anfitrion
 	public Anfitrion(int nivel)
 	{
 		Motor.ConstruirNivel = Niveles.Construir;
+		// Started on the large board, as the menu's choice would have set it.
+		if (nivel == 3) VarPublicas.tableroGrande = true;
 		Motor.CargarNivel(nivel);
 	}
 
