@@ -119,6 +119,7 @@ public class PartidasTests
 		Assert.NotNull(Sesion.Obj("Completo"));
 		Assert.NotNull(Sesion.Obj("Castigo"));
 		Assert.Null(Sesion.Obj("Terminar"));
+		UnityEngine.Random.Generador = new System.Random(1);
 		s.Orden("pulsar Tablero HacesPrueba", "esperar 0.1");
 		var verdes = Sesion.Script<casillasVerdes>();
 		int variante = verdes.activarVerdesAlCaer[18];
@@ -131,6 +132,12 @@ public class PartidasTests
 		Assert.NotNull(Sesion.Obj("Terminar"));
 		Assert.Null(Sesion.Obj("Castigo"));
 		Assert.Contains("DadoVerde: textura Logo verde " + (variante + 1), s.Orden("pulsar Tablero Terminar", "esperar 0.1", "ver"));
+		Assert.Equal(verdes.xFinal, variante);
+		s.Orden("pulsar Tablero Dado", "dado " + variante, "esperar 3.7");
+		Assert.NotNull(Sesion.Obj("TextoBebe"));
+		Assert.Contains("DadoVerdeGrande: textura Logo verde " + (variante + 1), s.Orden("ver"));
+		s.Orden("esperar 3");
+		Assert.Null(Sesion.Obj("TextoBebe"));
 		Assert.Equal(0, Motor.Errores);
 	}
 
@@ -179,5 +186,66 @@ public class PartidasTests
 			Assert.Equal(n, posiciones.Select(f => f.transform.position.ToString()).Distinct().Count());
 			Assert.All(posiciones, f => Assert.InRange(f.transform.position.x, -11.5f, -6.5f));
 		}
+	}
+}
+
+public class VistasYPausaTests
+{
+	static float Profundidad(string camara) => Sesion.Obj(camara).GetComponent<Camera>().depth;
+
+	[Theory]
+	[InlineData(2)]
+	[InlineData(3)]
+	public void Camara_cicla_pov_cenital_tablero_y_vuelve(int nivel)
+	{
+		var s = new Sesion(nivel);
+		s.Orden("esperar 1", "tecla", "esperar 0.1");
+		var cabeza = (GameObject)Sesion.Script<posicionarFichas>().fichasCabeza[1];
+		var ficha = Sesion.Obj("Tom").transform.position;
+		Assert.Equal(ficha.y + 3, Sesion.Obj("CamaraPicada").transform.position.y, 3);
+		var fondo = Sesion.Obj("CanvasFondo").GetComponent<Canvas>();
+		Assert.Contains("Cámara arriba: CamaraPicada", s.Orden("pulsar Tablero Camara", "ver"));
+		Assert.Equal(0, cabeza.transform.eulerAngles.x);
+		Assert.Null(Sesion.Obj("Senal"));
+		Assert.Equal("CamaraPicada", fondo.worldCamera.gameObject.name);
+		Assert.Contains("Cámara arriba: CamaraTablero", s.Orden("pulsar Tablero Camara", "ver"));
+		Assert.Equal(50, cabeza.transform.eulerAngles.x);
+		Assert.NotNull(Sesion.Obj("Senal"));
+		Assert.Contains("Cámara arriba: CamaraPOV", s.Orden("pulsar Tablero Camara", "ver"));
+		Assert.Equal(new[] { 2f, 1f, 0f }, new[] { Profundidad("CamaraPOV"), Profundidad("CamaraPicada"), Profundidad("CamaraTablero") });
+		Assert.Equal("CamaraPOV", fondo.worldCamera.gameObject.name);
+	}
+
+	[Fact]
+	public void Pausa_volver_y_los_botones_de_salir()
+	{
+		var s = new Sesion(2, 3);
+		s.Orden("esperar 1", "tecla", "pulsar Tablero Pausa", "esperar 0.1");
+		Assert.NotNull(Sesion.Obj("CanvasPausa"));
+		Assert.Null(Sesion.Obj("CanvasJugador"));
+		s.Orden("pulsar Tablero Volver", "esperar 0.1");
+		Assert.Null(Sesion.Obj("CanvasPausa"));
+		Assert.NotNull(Sesion.Obj("CanvasJugador"));
+		s.Orden("pulsar Tablero Pausa", "pulsar CanvasPausa BotonSalir");
+		Assert.NotNull(Sesion.Obj("TextoSalir"));
+		Assert.Null(Sesion.Obj("TextoPausa"));
+		s.Orden("pulsar CanvasPausa Cancelar");
+		Assert.Null(Sesion.Obj("TextoSalir"));
+		Assert.NotNull(Sesion.Obj("TextoPausa"));
+		var salida = s.Orden("pulsar CanvasPausa Face");
+		Assert.Contains("Abrir fb://page/", salida);
+		Assert.Contains("Abrir https://", salida);
+		s.Orden("pulsar CanvasPausa Atras", "esperar 0.1");
+		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(2, VarPublicas.num);
+		Assert.False(VarPublicas.tableroGrande);
+
+		s = new Sesion(3);
+		s.Orden("esperar 1", "tecla", "pulsar Tablero Pausa", "pulsar Tablero Salir", "esperar 0.1");
+		Assert.Equal(0, Application.loadedLevel);
+		Assert.False(VarPublicas.tableroGrande);
+		s = new Sesion(2);
+		s.Orden("pulsar Tablero Pausa", "pulsar CanvasPausa SalirApp", "esperar 5");
+		Assert.True(Motor.Terminado);
 	}
 }
