@@ -30,6 +30,8 @@ public class PartidasTests
 		var s = new Sesion(nivel);
 		s.Orden("esperar 1");
 		Assert.Null(Sesion.Obj("CanvasJugador"));
+		Assert.NotNull(Sesion.Obj("ImagenAnular"));
+		var fondo = Sesion.Obj("Fondo").GetComponent<Image>().color;
 		s.Orden("tecla");
 		Assert.Equal("Tom", Nombre("NombreJugador"));
 		var salida = s.Orden("pulsar Tablero Dado", "dado " + tirada, "esperar 8");
@@ -41,6 +43,10 @@ public class PartidasTests
 		s.Orden("pulsar Tablero Terminar", "esperar 0.1");
 		Assert.Equal("Frederich", Nombre("NombreJugador"));
 		Assert.Null(Sesion.Obj("cartaReto"));
+		Assert.Null(Sesion.Obj("ImagenAnular"));
+		Assert.NotEqual(fondo, Sesion.Obj("Fondo").GetComponent<Image>().color);
+		var senal = Sesion.Obj("Senal").transform.position - Sesion.Obj("Frederich").transform.position;
+		Assert.Equal(new Vector3(0, 1.2f, 0), senal);
 		Assert.Equal(0, Motor.Errores);
 	}
 
