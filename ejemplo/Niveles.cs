@@ -167,7 +167,7 @@ public static class Niveles
 		var pruebas = tablero.AddComponent(grande ? typeof(GUIPruebas2) : typeof(GUIPruebas));
 
 		var salida = Obj("Salida", null, true, typeof(MeshRenderer));
-		salida.transform.position = new Vector3(-9, 0, -6);
+		salida.transform.position = new Vector3(-12, 0, -6);
 		var casillas = Lista(ultima, i =>
 		{
 			int fila = i / 9, col = fila % 2 == 0 ? i % 9 : 8 - i % 9;

@@ -190,7 +190,7 @@ public class PartidasTests
 			var posiciones = Enumerable.Range(0, n).Select(i => (GameObject)fichas[i]).ToList();
 			Assert.Equal(Enumerable.Range(0, n).Select(i => VarPublicas.listaNombres[i]), posiciones.Select(f => (object)f.name));
 			Assert.Equal(n, posiciones.Select(f => f.transform.position.ToString()).Distinct().Count());
-			Assert.All(posiciones, f => Assert.InRange(f.transform.position.x, -11.5f, -6.5f));
+			Assert.All(posiciones, f => Assert.InRange(f.transform.position.x, -14f, -10f));
 		}
 	}
 }
