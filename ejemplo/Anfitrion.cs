@@ -87,12 +87,11 @@ public class Anfitrion
 		var p = r.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (o == null || p.Length == 0) { Motor.Escribir("No hay botón: " + resto); return; }
 		if (Niveles.Cableado.TryGetValue(o.name + "." + p[0], out var accion)) { accion(); return; }
-		foreach (var c in o.GetComponents(typeof(Component)).Prepend((object)o))
+		foreach (var c in o.GetComponents(typeof(MonoBehaviour)))
 		{
 			var m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == p[0] && x.GetParameters().Length == p.Length - 1);
 			if (m == null) continue;
-			var args = m.GetParameters().Select(x => x.ParameterType == typeof(bool) ? (object)(p[1] != "0") : int.Parse(p[1])).ToArray();
-			try { m.Invoke(c, args); }
+			try { m.Invoke(c, p.Skip(1).Select(x => (object)int.Parse(x)).ToArray()); }
 			catch (TargetInvocationException e) { Motor.Fallo(e.InnerException, c.GetType().Name + "." + p[0]); }
 			return;
 		}
