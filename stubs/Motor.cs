@@ -94,12 +94,13 @@ namespace UnityEngine
 		{
 			foreach (var o in objetos.ToList())
 				foreach (var s in o.componentes.OfType<MonoBehaviour>().ToList())
-					if (s.enabled && o.activeInHierarchy && objetos.Contains(o)) yield return s;
+					if (s.enabled && o.activeInHierarchy && !o.quitado) yield return s;
 		}
 
 		static void Quitar(GameObject o)
 		{
 			objetos.Remove(o);
+			o.quitado = true;
 			corrutinas.RemoveAll(c => c.dueno.gameObject == o);
 			o.transform.parent?.hijos.Remove(o.transform);
 			foreach (var h in o.transform.hijos.ToList()) Quitar(h.gameObject);

@@ -69,7 +69,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> componentes = new List<Component>();
-		internal bool activo = true, conservar;
+		internal bool activo = true, conservar, quitado;
 
 		public GameObject(string name) : this(name, new Type[0]) { }
 
