@@ -26,11 +26,11 @@ public class Anfitrion
 		switch (partes[0])
 		{
 			case "esperar":
-				for (int i = (int)Math.Round(Numero(resto) / Time.deltaTime); i > 0 && !Motor.Terminado; i--) Frame();
+				for (int i = (int)Math.Round(Numero(resto) / Time.deltaTime); i > 0 && !Motor.Terminado; i--) Motor.Frame();
 				break;
 			case "tecla":
 				Input.Pulsar(resto == "" ? null : resto);
-				Frame();
+				Motor.Frame();
 				break;
 			case "pulsar": Pulsar(resto); break;
 			case "deslizar":
@@ -58,13 +58,7 @@ public class Anfitrion
 
 	static float Numero(string s) => float.Parse(s.Trim(), CultureInfo.InvariantCulture);
 
-	void Frame()
-	{
-		Motor.Frame();
-		Cablear();
-	}
-
-	/// <summary>The colour slider's change calls CambioColor, as the scene wires it.</summary>
+	/// <summary>The colour slider's change calls CambioColor, as the scene wires it; only commands change it.</summary>
 	void Cablear()
 	{
 		var s = GameObject.Find("SliderColor")?.GetComponent<Slider>();

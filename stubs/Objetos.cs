@@ -123,6 +123,6 @@ namespace UnityEngine
 			if (value && !Motor.cargando && activeInHierarchy) Motor.Despertar(this);
 		}
 
-		public static GameObject Find(string name) => Motor.objetos.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
+		public static GameObject Find(string name) => Motor.Objetos.FirstOrDefault(o => o.name == name);
 	}
 }
