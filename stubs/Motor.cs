@@ -57,7 +57,7 @@ namespace UnityEngine
 			cargando = true;
 			try { ConstruirNivel?.Invoke(n); }
 			finally { cargando = false; }
-			foreach (var o in objetos.ToList()) if (o.activeInHierarchy) Despertar(o);
+			foreach (var o in objetos.Where(o => o.transform.parent == null).ToList()) if (o.activeInHierarchy) Despertar(o);
 		}
 
 		static GameObject Raiz(GameObject o) => o.transform.parent == null ? o : Raiz(o.transform.parent.gameObject);
