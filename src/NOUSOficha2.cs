@@ -23,8 +23,7 @@ public void OnGUI() {
   
   
   // Puts two buttons on each horizontal row. cont counts the buttons in the open row and resets
-  // after the row is closed. Because cont is a field, its value carries over into the next OnGUI
-  // call.
+  // after the row is closed; the last row closes even with one button.
   for(i=0; i<VarPublicas.num; i++){
   
   if (cont == 0){
@@ -39,7 +38,7 @@ public void OnGUI() {
   cont ++;
   
   
-  if (cont == 2){
+  if (cont == 2 || i == VarPublicas.num - 1){
     GUILayout.EndHorizontal();
   print ("BEGIN " + i);
    cont = 0;

@@ -81,6 +81,8 @@ public class NULLhacerPrueba : MonoBehaviour
             Component.Destroy(cartaExistente);
             Component.Destroy(camaraExistente);
             this.retoActivo = false;
+            this.efectoGirar = false;
+            this.StopAllCoroutines();
         }
     }
 

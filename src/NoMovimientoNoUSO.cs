@@ -8,6 +8,9 @@ public class NoMovimientoNoUSO : MonoBehaviour
 	private UnityScript.Lang.Array casillas;
 	private GameObject casillaDestino;
 	private int posicionCasilla;
+	// The spot each player's token holds on its square, and the one it leaves on this move.
+	private int[] sitioJugador = new int[12];
+	private int sitioOrigen;
 	public GameObject detectarFichas;
 	private posicionarFichas scriptPosicionarFichas;
 	private indicarJugador scriptIndicarJugador;
@@ -45,6 +48,7 @@ public class NoMovimientoNoUSO : MonoBehaviour
 	public virtual void  CalcularCasilla()
 	{
 		casillaInicial = System.Convert.ToInt32(casillas[scriptIndicarJugador.cont]);
+		sitioOrigen = sitioJugador[scriptIndicarJugador.cont];
 		print("Casilla inicial es: " + casillaInicial);
 		
 		// Square 0 has no scene object, so the origin square is looked up only once a piece is on
@@ -106,8 +110,9 @@ public class NoMovimientoNoUSO : MonoBehaviour
 							if (variab.transform.position == esRebote.transform.position + (Vector3.up / 2)) {
 								casillaDestinada = actual;
 								if (casillaInicial > 0)
-									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] = true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioOrigen] = true;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								scriptMostrarPruebas.Prueba();
 								posicionCasilla = 0;
 								estadoUpdate = false;
@@ -163,8 +168,9 @@ public class NoMovimientoNoUSO : MonoBehaviour
 							if (variab.transform.position == destinoSalvadorZ) {
 								casillaDestinada = actual;
 								if (casillaInicial > 0)
-									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] = true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioOrigen] = true;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								scriptMostrarPruebas.Prueba();
 								posicionCasilla = 0;
 								estadoUpdate = false;
@@ -182,8 +188,9 @@ public class NoMovimientoNoUSO : MonoBehaviour
 							if (variab.transform.position == destinoSalvador) {
 								casillaDestinada = actual;
 								if (casillaInicial > 0)
-									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] = true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioOrigen] = true;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								scriptMostrarPruebas.Prueba();
 								// The spot index is reset so the next move searches from the first
 								// spot again.
@@ -204,8 +211,9 @@ public class NoMovimientoNoUSO : MonoBehaviour
 						if (variab.transform.position == destinoSalvadorZ) {
 							casillaDestinada = actual;
 							if (casillaInicial > 0)
-								scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] = true;
+								scriptPosicionesCasillaOrigen.estadoPosiciones[sitioOrigen] = true;
 							scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
+							sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 							scriptMostrarPruebas.Prueba();
 							posicionCasilla = 0;
 							estadoUpdate = false;

@@ -58,7 +58,6 @@ public class NoUsofichas : MonoBehaviour
 				ficha.transform.position = position2;
 				fichas[i] = ficha;
 				ficha.GetComponent<Renderer>().material.color = (Color)VarPublicas.colorGuardado[i];
-				fichas[i] = ficha.GetComponent<Renderer>().material.color;
 				i++;
 			}
 		}

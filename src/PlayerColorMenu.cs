@@ -28,7 +28,7 @@ public class PlayerColorMenu : MonoBehaviour
 
 	public GUISkin guiskin;
 
-	public PlayerColorMenu()
+	public void Awake()
 	{
 		// With an 800×600 screen this gives x 275, y 65, width 595, height 465.
 		posArea = new Rect((float)(Screen.width / 2 - 125), 65f, (float)(Screen.width / 2 + 195), (float)(Screen.height - 135));
@@ -72,9 +72,8 @@ public class PlayerColorMenu : MonoBehaviour
 			GUILayout.EndScrollView();
 			GUILayout.EndArea();
 		}
-		// This is a separate check rather than an else, so a list click opens the editor in the
-		// same GUI pass, and Aceptar redraws the list on the next pass.
-		if (estadoJugador)
+		// A list click opens the editor on the next GUI pass, and Aceptar redraws the list on the next pass.
+		else
 		{
 			ponerColor.SetActive(true);
 			quitarColor.SetActive(true);

@@ -43,11 +43,12 @@ public class cogerAvatarActual : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Shows the live feed for the selected player, and stretches the shutter button to full screen
-	/// so any tap takes the photo.
+	/// Shows the live feed for the selected player, on a new camera texture so a photo already
+	/// taken stays as it was, and stretches the shutter button to full screen so any tap takes the photo.
 	/// </summary>
 	public virtual void Camara()
 	{
+		webcamTexture[scriptCogerNombreActual.nombreEscogido] = new WebCamTexture();
 		avatarPred.texture = texturaLogoFoto;
 		rawimage.texture = webcamTexture[scriptCogerNombreActual.nombreEscogido];
 		rawimage.material.mainTexture = webcamTexture[scriptCogerNombreActual.nombreEscogido];

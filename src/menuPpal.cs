@@ -130,7 +130,7 @@ public class menuPpal : MonoBehaviour
 		panelListado.SetActive(false);
 		panelJugador.SetActive(false);
 		panelColor.SetActive(true);
-		panelAvatar.SetActive(true);
+		panelAvatar.SetActive(false);
 		ponerQuitarJugadores.SetActive(false);
 	}
 
@@ -153,7 +153,7 @@ public class menuPpal : MonoBehaviour
 		panelListado.SetActive(false);
 		panelJugador.SetActive(false);
 		panelAvatar.SetActive(true);
-		panelColor.SetActive(true);
+		panelColor.SetActive(false);
 		ponerQuitarJugadores.SetActive(false);
 	}
 

@@ -13,6 +13,9 @@ public class movimiento : MonoBehaviour {
 	private UnityScript.Lang.Array casillas = new UnityScript.Lang.Array();
 	private GameObject casillaDestino;
 	private int posicionCasilla;
+	// The spot each player's token holds on its square, and the one it leaves on this move.
+	private int[] sitioJugador = new int[12];
+	private int sitioOrigen;
 	public GameObject detectarFichas;
 	private posicionarFichas scriptPosicionarFichas;
 	private indicarJugador scriptIndicarJugador;
@@ -64,6 +67,7 @@ public class movimiento : MonoBehaviour {
 	{
 		//id Sacar la casilla a la que tiene que entrar
 		casillaInicial = (int)casillas[scriptIndicarJugador.cont];
+		sitioOrigen = sitioJugador[scriptIndicarJugador.cont];
 		print("Casilla inicial es: "+casillaInicial);
 		// A roll equal to xFinal shows the large copy of the small image and pulses it four times
 		// between its size and 100 units larger, 0.3 s per step, about 2.4 s in all.
@@ -162,12 +166,11 @@ public class movimiento : MonoBehaviour {
 								// frame, which on a bounce is the sum before it.
 								casillaDestinada=casillaLiberar;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla]	 = false;
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial>0)
 								{
-									posicionCasilla = 0;
-									// Marks a spot on the start square as free again by setting
-									// the first false entry back to true; with no false entry the
-									// index runs past the array.
+									posicionCasilla = sitioOrigen;
+									// Frees the spot this token held on the start square.
 									while(scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true)
 										posicionCasilla++;
 									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla]= true;
@@ -234,9 +237,10 @@ public class movimiento : MonoBehaviour {
 								casillaDestinada=casillaLiberar;
 								//vuelve a habilitar el dado y indica que le toca a la otra persona
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla]	 = false;
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial>0)
 								{
-									posicionCasilla = 0;
+									posicionCasilla = sitioOrigen;
 									while(scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true)
 										posicionCasilla++;
 									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla]= true;
@@ -263,9 +267,10 @@ public class movimiento : MonoBehaviour {
 								casillaDestinada=casillaLiberar;
 								//vuelve a habilitar el dado y indica que le toca a la otra persona
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial>0)
 								{
-									posicionCasilla = 0;
+									posicionCasilla = sitioOrigen;
 									while(scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true)
 										posicionCasilla++;
 									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla]= true;
@@ -296,9 +301,10 @@ public class movimiento : MonoBehaviour {
 							casillaDestinada=casillaLiberar;
 							//vuelve a habilitar el dado y indica que le toca a la otra persona
 							scriptPosicionesCasilla.estadoPosiciones[posicionCasilla]	 = false;
+							sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 							if(casillaInicial>0)
 							{
-								posicionCasilla = 0;
+								posicionCasilla = sitioOrigen;
 								while(scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true)
 									posicionCasilla++;
 								scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla]= true;

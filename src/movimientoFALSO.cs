@@ -63,12 +63,14 @@ public class movimientoFALSO : MonoBehaviour {
 			
 			
 			
-			GameObject posicionDeFichaParaLiberar = GameObject.Find((posicionDeCadaFicha[c]).ToString());
+			GameObject posicionDeFichaParaLiberar = posicionDeCadaFicha[c];
 			
-			// The spot this player held is shrunk back to height 1 before a new one is chosen.
+			// The spot this player held, if any yet, is shrunk back to height 1 before a new one is chosen.
+			if (posicionDeFichaParaLiberar != null) {
 			Vector3 tamanoLiberar = posicionDeFichaParaLiberar.GetComponent<BoxCollider>().size;
 			tamanoLiberar.y = 1;
 			posicionDeFichaParaLiberar.GetComponent<BoxCollider>().size = tamanoLiberar;
+			}
 			
 			
 			posicionesCasilla scriptPosicionesCasilla = casillaDestino.gameObject.GetComponent("posicionesCasilla") as posicionesCasilla;

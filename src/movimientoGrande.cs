@@ -12,6 +12,9 @@ public class movimientoGrande : MonoBehaviour {
 	//----------------------
 	GameObject casillaDestino;
 	int posicionCasilla;
+	// The spot each player's token holds on its square, and the one it leaves on this move.
+	int[] sitioJugador = new int[12];
+	int sitioOrigen;
 	public GameObject detectarFichas;
 	posicionarFichas scriptPosicionarFichas;
 	indicarJugador scriptIndicarJugador;
@@ -56,6 +59,7 @@ public class movimientoGrande : MonoBehaviour {
 		// Read before the throw is added, so the square being left can be released once the move
 		// ends.
 		casillaInicial = (int) casillas[scriptIndicarJugador.cont];
+		sitioOrigen = sitioJugador[scriptIndicarJugador.cont];
 		
 		
 		print("Casilla inicial es: "+casillaInicial);
@@ -180,13 +184,13 @@ public class movimientoGrande : MonoBehaviour {
 							if(ficha.transform.position == new Vector3(posicionFicha.transform.position.x, ficha.transform.position.y, Ejezz)){
 								
 								casillaDestinada = posCasilla;
-								// On arrival the spot taken is marked occupied, and the first
-								// occupied spot on the origin square is freed. The origin square
-								// is taken as holding at least one occupied spot.
+								// On arrival the spot taken is marked occupied, and the spot the
+								// token held on the origin square is freed.
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial > 0){
 									
-									posicionCasilla = 0;
+									posicionCasilla = sitioOrigen;
 									while (scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true) {
 										posicionCasilla++;
 									}
@@ -212,8 +216,9 @@ public class movimientoGrande : MonoBehaviour {
 								
 								casillaDestinada = posCasilla;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial > 0){		
-									posicionCasilla = 0;		
+									posicionCasilla = sitioOrigen;
 									while (scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true) {
 										posicionCasilla++;
 									}
@@ -237,8 +242,9 @@ public class movimientoGrande : MonoBehaviour {
 						if(ficha.transform.position == new Vector3(EJEX, ficha.transform.position.y, EJEZ)){
 							casillaDestinada = posCasilla;
 							scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
+							sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 							if(casillaInicial > 0){		
-								posicionCasilla = 0;		
+								posicionCasilla = sitioOrigen;
 								while (scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true) {
 									posicionCasilla++;
 								}

@@ -39,7 +39,7 @@ public class moviminetoRetroceso : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Adds the die result to the current player's square with no upper bound, then arms Update to
+	/// Adds the die result to the current player's square, bouncing back from 37, then arms Update to
 	/// move the piece.
 	/// </summary>
 	public void CalcularCasilla()
@@ -50,6 +50,9 @@ public class moviminetoRetroceso : MonoBehaviour {
 		int resultado = (int)casillas[scriptIndicarJugador.cont];
 		//Le sumamos las dos cosas para sacar la casilla a la que tiene que ir
 		casillas[scriptIndicarJugador.cont] = resultado + scriptDado.resultado;
+		// Past the last square the overshoot is counted back from 37: 40 becomes 34.
+		if((int)casillas[scriptIndicarJugador.cont]>37)
+			casillas[scriptIndicarJugador.cont] = 37-((int)casillas[scriptIndicarJugador.cont]-37);
 		//Vemos en la que esta
 		print("Casilla "+casillas[scriptIndicarJugador.cont]);
 			saltarLineaCasilla=false;

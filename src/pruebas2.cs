@@ -157,8 +157,8 @@ public class pruebas2 : MonoBehaviour
 			}
 			if (estadoJugador)
 			{
-				GUILayout.Button(string.Empty, VarPublicas.listaAvatar[i], opAvatar);
-				VarPublicas.avatarJugador = i;
+				if (GUILayout.Button(string.Empty, VarPublicas.listaAvatar[i], opAvatar))
+					VarPublicas.avatarJugador = i;
 				GUILayout.Space(-48f);
 				if (codigoJugador == i)
 				{
@@ -172,6 +172,7 @@ public class pruebas2 : MonoBehaviour
 				}
 				else if (GUILayout.Button(nombreJugador[i], skinBotonesTrans, opBoton))
 				{
+					VarPublicas.listaNombres[codigoJugador] = nombreJugador[codigoJugador];
 					codigoJugador = i;
 					scroll = new Vector2(0f, contaScroll[i]);
 				}
@@ -183,7 +184,7 @@ public class pruebas2 : MonoBehaviour
 		if (estadoJugador && GUI.Button(new Rect(Screen.width / 2 - 125, Screen.height - 50, 200f, 40f), "COMENZAR"))
 		{
 			menu.SetActive(true);
-			// Only the row being edited at that moment is saved to the shared name list.
+			// The row being edited is saved to the shared name list; a row left for another was saved then.
 			VarPublicas.listaNombres[codigoJugador] = nombreJugador[codigoJugador];
 			estadoJugador = false;
 		}

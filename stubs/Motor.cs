@@ -12,7 +12,7 @@ namespace UnityEngine
 	{
 		internal static readonly List<GameObject> objetos = new List<GameObject>();
 		internal static readonly List<GameObject> porDestruir = new List<GameObject>();
-		static readonly List<Coroutine> corrutinas = new List<Coroutine>();
+		internal static readonly List<Coroutine> corrutinas = new List<Coroutine>();
 		static readonly Dictionary<string, Type> tipos = new Dictionary<string, Type>();
 		internal static bool cargando;
 		internal static double tiempo, inicioNivel;

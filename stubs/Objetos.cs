@@ -63,6 +63,8 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
 
+		public void StopAllCoroutines() => Motor.corrutinas.RemoveAll(c => c.dueno == this);
+
 		public static void print(object message) => Motor.Escribir(message?.ToString() ?? "Null");
 	}
 

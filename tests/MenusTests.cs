@@ -105,6 +105,7 @@ public class MenusTests
 		var s = new Sesion(1);
 		s.Orden("esperar 1.1", "pulsar Menu NombreJugador2", "pulsar Menu botonColor", "deslizar SliderColor 383", "pulsar Menu botonColorOK");
 		Assert.Equal("127,255,0,255", ColorDe("Color 2").ToString());
+		Assert.Null(Sesion.Obj("PanelAvatar"));
 		Assert.Equal("0,255,0,255", ColorDe("Color 1").ToString());
 		s.Orden("pulsar Menu NombreJugador1", "pulsar Menu NombreJugador2");
 		Assert.Equal(383, Sesion.Script<menuPpal>().sliderColor.value);
@@ -141,6 +142,7 @@ public class MenusTests
 		s.Orden("pulsar Menu HacerFoto", "pulsar Menu BotonAsignarAvatar", "esperar 0.1");
 		Assert.Equal(new Vector2(675, 675).ToString(), Sesion.Obj("MarcoFoto").GetComponent<RectTransform>().sizeDelta.ToString());
 		var visto = s.Orden("pulsar Menu botonAvatarOK", "ver");
+		Assert.Null(Sesion.Obj("PanelColor"));
 		Assert.Contains("Avatar 1: textura Avatar 5", visto);
 		Assert.Contains("Avatar 2: textura cámara", visto);
 	}
@@ -165,7 +167,11 @@ public class MenusTests
 	{
 		var s = new Sesion(1);
 		s.Orden("esperar 1.1", "pulsar Menu NombreJugador1", "pulsar Menu Camara", "pulsar Menu HacerFoto", "pulsar Menu BotonAsignarAvatar");
-		var foto = Sesion.Script<cogerAvatarActual>().webcamTexture[0];
+		var avatar = Sesion.Script<cogerAvatarActual>();
+		s.Orden("pulsar Menu Camara");
+		Assert.False(((WebCamTexture)avatar.listaAvataresJugadores[0].texture).isPlaying);
+		s.Orden("pulsar Menu HacerFoto", "pulsar Menu BotonAsignarAvatar");
+		var foto = avatar.webcamTexture[0];
 		s.Orden("deslizar SliderComenzar 1", "esperar 0.1");
 		Assert.Same(foto, VarPublicas.listaAvataresCam[0]);
 		Assert.Equal(5, VarPublicas.listaAvatares[0].width);

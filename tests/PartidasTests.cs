@@ -77,22 +77,27 @@ public class PartidasTests
 		Assert.Equal(0, Motor.Errores);
 	}
 
-	[Fact]
-	public void La_ficha_toma_el_primer_sitio_libre_y_libera_uno_al_irse()
+	[Theory]
+	[InlineData(2)]
+	[InlineData(3)]
+	public void La_ficha_toma_el_primer_sitio_libre_y_libera_el_suyo_al_irse(int nivel)
 	{
-		var s = Tablero(2, 3);
+		var s = Tablero(nivel, 3);
 		Turno(s, 4);
+		Turno(s, 2);
 		Turno(s, 4);
 		var cuatro = Sesion.Obj("4").GetComponent<posicionesCasilla>();
 		Assert.Equal(new[] { false, false, true }, cuatro.estadoPosiciones.Take(3));
 		var sitio2 = cuatro.listaPosiciones[1].transform.position;
-		var ficha2 = Sesion.Obj("Frederich").transform.position;
+		var ficha2 = Sesion.Obj("Barton").transform.position;
 		Assert.Equal(sitio2.x, ficha2.x, 3);
 		Assert.Equal(sitio2.z, ficha2.z, 3);
-		Turno(s, 2);
 		Turno(s, 1);
 		Assert.Equal(new[] { true, false, true }, cuatro.estadoPosiciones.Take(3));
 		Assert.False(Sesion.Obj("5").GetComponent<posicionesCasilla>().estadoPosiciones[0]);
+		Turno(s, 2);
+		Turno(s, 1);
+		Assert.Equal(new[] { false, true, true }, cuatro.estadoPosiciones.Take(3));
 	}
 
 	[Theory]
