@@ -8,9 +8,8 @@ public class NoMovimientoNoUSO : MonoBehaviour
 	private UnityScript.Lang.Array casillas;
 	private GameObject casillaDestino;
 	private int posicionCasilla;
-	// The spot each player's token holds on its square, and the one it leaves on this move.
+	// The spot each player's token holds on its square.
 	private int[] sitioJugador = new int[12];
-	private int sitioOrigen;
 	public GameObject detectarFichas;
 	private posicionarFichas scriptPosicionarFichas;
 	private indicarJugador scriptIndicarJugador;
@@ -48,7 +47,6 @@ public class NoMovimientoNoUSO : MonoBehaviour
 	public virtual void  CalcularCasilla()
 	{
 		casillaInicial = System.Convert.ToInt32(casillas[scriptIndicarJugador.cont]);
-		sitioOrigen = sitioJugador[scriptIndicarJugador.cont];
 		print("Casilla inicial es: " + casillaInicial);
 		
 		// Square 0 has no scene object, so the origin square is looked up only once a piece is on
@@ -110,7 +108,7 @@ public class NoMovimientoNoUSO : MonoBehaviour
 							if (variab.transform.position == esRebote.transform.position + (Vector3.up / 2)) {
 								casillaDestinada = actual;
 								if (casillaInicial > 0)
-									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioOrigen] = true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
 								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								scriptMostrarPruebas.Prueba();
@@ -168,7 +166,7 @@ public class NoMovimientoNoUSO : MonoBehaviour
 							if (variab.transform.position == destinoSalvadorZ) {
 								casillaDestinada = actual;
 								if (casillaInicial > 0)
-									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioOrigen] = true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
 								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								scriptMostrarPruebas.Prueba();
@@ -188,7 +186,7 @@ public class NoMovimientoNoUSO : MonoBehaviour
 							if (variab.transform.position == destinoSalvador) {
 								casillaDestinada = actual;
 								if (casillaInicial > 0)
-									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioOrigen] = true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
 								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								scriptMostrarPruebas.Prueba();
@@ -211,7 +209,7 @@ public class NoMovimientoNoUSO : MonoBehaviour
 						if (variab.transform.position == destinoSalvadorZ) {
 							casillaDestinada = actual;
 							if (casillaInicial > 0)
-								scriptPosicionesCasillaOrigen.estadoPosiciones[sitioOrigen] = true;
+								scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
 							scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
 							sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 							scriptMostrarPruebas.Prueba();

@@ -13,9 +13,8 @@ public class movimiento : MonoBehaviour {
 	private UnityScript.Lang.Array casillas = new UnityScript.Lang.Array();
 	private GameObject casillaDestino;
 	private int posicionCasilla;
-	// The spot each player's token holds on its square, and the one it leaves on this move.
+	// The spot each player's token holds on its square.
 	private int[] sitioJugador = new int[12];
-	private int sitioOrigen;
 	public GameObject detectarFichas;
 	private posicionarFichas scriptPosicionarFichas;
 	private indicarJugador scriptIndicarJugador;
@@ -67,7 +66,6 @@ public class movimiento : MonoBehaviour {
 	{
 		//id Sacar la casilla a la que tiene que entrar
 		casillaInicial = (int)casillas[scriptIndicarJugador.cont];
-		sitioOrigen = sitioJugador[scriptIndicarJugador.cont];
 		print("Casilla inicial es: "+casillaInicial);
 		// A roll equal to xFinal shows the large copy of the small image and pulses it four times
 		// between its size and 100 units larger, 0.3 s per step, about 2.4 s in all.
@@ -166,15 +164,12 @@ public class movimiento : MonoBehaviour {
 								// frame, which on a bounce is the sum before it.
 								casillaDestinada=casillaLiberar;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla]	 = false;
-								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial>0)
 								{
-									posicionCasilla = sitioOrigen;
 									// Frees the spot this token held on the start square.
-									while(scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true)
-										posicionCasilla++;
-									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla]= true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]]= true;
 								}
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								// The challenge check runs only once the piece has stopped, after
 								// the spot state is updated.
 								scriptMostrarPruebas.Prueba();
@@ -237,14 +232,11 @@ public class movimiento : MonoBehaviour {
 								casillaDestinada=casillaLiberar;
 								//vuelve a habilitar el dado y indica que le toca a la otra persona
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla]	 = false;
-								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial>0)
 								{
-									posicionCasilla = sitioOrigen;
-									while(scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true)
-										posicionCasilla++;
-									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla]= true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]]= true;
 								}
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								scriptMostrarPruebas.Prueba();
 								posicionCasilla = 0;
 								estadoUpdate = false;
@@ -267,14 +259,11 @@ public class movimiento : MonoBehaviour {
 								casillaDestinada=casillaLiberar;
 								//vuelve a habilitar el dado y indica que le toca a la otra persona
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
-								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial>0)
 								{
-									posicionCasilla = sitioOrigen;
-									while(scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true)
-										posicionCasilla++;
-									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla]= true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]]= true;
 								}
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								scriptMostrarPruebas.Prueba();
 								posicionCasilla = 0;
 								estadoUpdate = false;
@@ -301,14 +290,11 @@ public class movimiento : MonoBehaviour {
 							casillaDestinada=casillaLiberar;
 							//vuelve a habilitar el dado y indica que le toca a la otra persona
 							scriptPosicionesCasilla.estadoPosiciones[posicionCasilla]	 = false;
-							sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 							if(casillaInicial>0)
 							{
-								posicionCasilla = sitioOrigen;
-								while(scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true)
-									posicionCasilla++;
-								scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla]= true;
+								scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]]= true;
 							}
+							sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 							scriptMostrarPruebas.Prueba();
 							posicionCasilla = 0;
 							estadoUpdate = false;

@@ -12,9 +12,8 @@ public class movimientoGrande : MonoBehaviour {
 	//----------------------
 	GameObject casillaDestino;
 	int posicionCasilla;
-	// The spot each player's token holds on its square, and the one it leaves on this move.
+	// The spot each player's token holds on its square.
 	int[] sitioJugador = new int[12];
-	int sitioOrigen;
 	public GameObject detectarFichas;
 	posicionarFichas scriptPosicionarFichas;
 	indicarJugador scriptIndicarJugador;
@@ -59,7 +58,6 @@ public class movimientoGrande : MonoBehaviour {
 		// Read before the throw is added, so the square being left can be released once the move
 		// ends.
 		casillaInicial = (int) casillas[scriptIndicarJugador.cont];
-		sitioOrigen = sitioJugador[scriptIndicarJugador.cont];
 		
 		
 		print("Casilla inicial es: "+casillaInicial);
@@ -187,15 +185,11 @@ public class movimientoGrande : MonoBehaviour {
 								// On arrival the spot taken is marked occupied, and the spot the
 								// token held on the origin square is freed.
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
-								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial > 0){
 									
-									posicionCasilla = sitioOrigen;
-									while (scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true) {
-										posicionCasilla++;
-									}
-									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] = true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
 								}
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 					scriptMostrarPruebas.Prueba();
 								posicionCasilla = 0;
 
@@ -216,14 +210,10 @@ public class movimientoGrande : MonoBehaviour {
 								
 								casillaDestinada = posCasilla;
 								scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
-								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 								if(casillaInicial > 0){		
-									posicionCasilla = sitioOrigen;
-									while (scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true) {
-										posicionCasilla++;
-									}
-									scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] = true;
+									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
 								}
+								sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 					scriptMostrarPruebas.Prueba();
 								posicionCasilla = 0;
 								estadoUpdate = false;
@@ -242,14 +232,10 @@ public class movimientoGrande : MonoBehaviour {
 						if(ficha.transform.position == new Vector3(EJEX, ficha.transform.position.y, EJEZ)){
 							casillaDestinada = posCasilla;
 							scriptPosicionesCasilla.estadoPosiciones[posicionCasilla] = false;
-							sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 							if(casillaInicial > 0){		
-								posicionCasilla = sitioOrigen;
-								while (scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] == true) {
-									posicionCasilla++;
-								}
-								scriptPosicionesCasillaOrigen.estadoPosiciones[posicionCasilla] = true;
+								scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
 							}
+							sitioJugador[scriptIndicarJugador.cont] = posicionCasilla;
 					scriptMostrarPruebas.Prueba();
 							posicionCasilla = 0;
 							estadoUpdate = false;
