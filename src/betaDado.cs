@@ -10,7 +10,7 @@ public class betaDado : MonoBehaviour
 	public int movimientoCasillas;
 	public Camera camDado;
 	public GameObject detectarFichas;
-	private posicionarFichas script1;
+	private posicionarFichas scriptPosicionarFichas;
 	private indicarJugador scriptIndicarJugador;
 	public GameObject detector;
 	
@@ -19,7 +19,7 @@ public class betaDado : MonoBehaviour
 	public virtual void  Awake()
 	{
 		scriptBotonDado = (detector.gameObject.GetComponent("GuiJuego") as GuiJuego);
-		script1 = (detectarFichas.GetComponent("posicionarFichas") as posicionarFichas);
+		scriptPosicionarFichas = (detectarFichas.GetComponent("posicionarFichas") as posicionarFichas);
 		scriptIndicarJugador = (detector.gameObject.GetComponent("indicarJugador") as indicarJugador);
 	}
 	
@@ -67,7 +67,7 @@ public class betaDado : MonoBehaviour
 	public virtual void  MoverFicha()
 	{
 		// cont picks the current player's piece, then advances to the next player.
-		GameObject movF = (GameObject)script1.fichas[scriptIndicarJugador.cont];
+		GameObject movF = (GameObject)scriptPosicionarFichas.fichas[scriptIndicarJugador.cont];
 		movF.transform.Translate(Vector3.forward * 5);
 		scriptIndicarJugador.cont = scriptIndicarJugador.cont + 1;
 		scriptBotonDado.verGUI = true;

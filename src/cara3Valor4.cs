@@ -5,7 +5,7 @@ public class cara3Valor4 : MonoBehaviour
 {
 	
 	public GameObject detector;
-	private dado script1;
+	private dado scriptDado;
 	public int numero;
 	
 	public cara3Valor4()
@@ -15,7 +15,7 @@ public class cara3Valor4 : MonoBehaviour
 	
 	public virtual void  Awake()
 	{
-		script1 = (detector.gameObject.GetComponent("dado") as dado);
+		scriptDado = (detector.gameObject.GetComponent("dado") as dado);
 	}
 	
 	/// <summary>
@@ -23,7 +23,7 @@ public class cara3Valor4 : MonoBehaviour
 	/// </summary>
 	public virtual void  OnTriggerEnter()
 	{
-		script1.resultado = numero;
+		scriptDado.resultado = numero;
 	}
 	
 	/// <summary>
@@ -31,7 +31,7 @@ public class cara3Valor4 : MonoBehaviour
 	/// </summary>
 	public virtual void  OnTriggerExit()
 	{
-		script1.resultado = 0;
+		scriptDado.resultado = 0;
 	}
 	
 	public virtual void  Main()

@@ -9,7 +9,7 @@ public class indicarJugador : MonoBehaviour
 
 	private Rotar scriptRotar;
 
-	private posicionarFichas script1;
+	private posicionarFichas scriptPosicionarFichas;
 
 	public int cont;
 
@@ -17,7 +17,7 @@ public class indicarJugador : MonoBehaviour
 
 	public virtual void Start()
 	{
-		script1 = gameObject.GetComponent("posicionarFichas") as posicionarFichas;
+		scriptPosicionarFichas = gameObject.GetComponent("posicionarFichas") as posicionarFichas;
 		scriptRotar = camaraPov.gameObject.GetComponent("Rotar") as Rotar;
 	}
 
@@ -32,13 +32,13 @@ public class indicarJugador : MonoBehaviour
 		if (!scriptRotar.rotando)
 		{
 			// cont wraps back to 0 at num. A value above num leaves the marker where it was.
-			if (cont == script1.num)
+			if (cont == scriptPosicionarFichas.num)
 			{
 				cont = 0;
 			}
-			if (cont < script1.num)
+			if (cont < scriptPosicionarFichas.num)
 			{
-				GameObject ficha = (GameObject)script1.fichas[cont];
+				GameObject ficha = (GameObject)scriptPosicionarFichas.fichas[cont];
 				senal.transform.localScale = new Vector3(0.05f, 0.1f, 0.05f);
 				// Keeps the marker 1.2 units above the current player's piece.
 				senal.transform.position = ficha.transform.position + new Vector3(0, 1.2f, 0);
