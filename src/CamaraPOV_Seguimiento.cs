@@ -25,16 +25,14 @@ public class CamaraPOV_Seguimiento : MonoBehaviour
 			int i = scriptIndicarJugador.cont;
 			
 			
-			GameObject variab;
-			
-			variab = (GameObject)scriptPosicionarFichas.fichas[i];
+			GameObject ficha = (GameObject)scriptPosicionarFichas.fichas[i];
 			
 			
 			// Subtracting (0, -2, 2.5) puts the POV camera 2 above and 2.5 behind the piece on z.
-			camaraPOV.transform.position = variab.transform.position - new Vector3(0, -2, 2.5f);
+			camaraPOV.transform.position = ficha.transform.position - new Vector3(0, -2, 2.5f);
 			// The top-down camera sits 3 above the piece, 0.3 back, and looks straight down at 90
 			// degrees.
-			camaraPicada.transform.position = variab.transform.position - new Vector3(0, -3, 0.3f);
+			camaraPicada.transform.position = ficha.transform.position - new Vector3(0, -3, 0.3f);
 			camaraPicada.transform.eulerAngles = new Vector3(90, 0, 0);
 		}
 	}

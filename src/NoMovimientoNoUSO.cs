@@ -76,8 +76,7 @@ public class NoMovimientoNoUSO : MonoBehaviour
 		if (estadoUpdate) { 
 			int i = scriptIndicarJugador.cont;
 			
-			GameObject variab;
-			variab = (GameObject)scriptPosicionarFichas.fichas[i];
+			GameObject ficha = (GameObject)scriptPosicionarFichas.fichas[i];
 			
 			int actual = System.Convert.ToInt32(casillas[scriptIndicarJugador.cont]);
 			
@@ -91,21 +90,20 @@ public class NoMovimientoNoUSO : MonoBehaviour
 				//Si no salta la línea de la casilla 35.
 				if (casillaInicial == 32 || casillaInicial == 33) {
 					float destinoX = casillaDestino.transform.position.x;
-					Vector3 destinoSalvador = new Vector3(destinoX, variab.transform.position.y, variab.transform.position.z);
-					variab.transform.position = Vector3.MoveTowards(variab.transform.position, destinoSalvador, 10 * Time.deltaTime);
-					if (variab.transform.position == destinoSalvador) {
+					Vector3 destinoSalvador = new Vector3(destinoX, ficha.transform.position.y, ficha.transform.position.z);
+					ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, destinoSalvador, 10 * Time.deltaTime);
+					if (ficha.transform.position == destinoSalvador) {
 						float destinoZ = casillaDestino.transform.position.z;
-						Vector3 destinoSalvadorZ = new Vector3(destinoX, variab.transform.position.y, destinoZ);
-						variab.transform.position = Vector3.MoveTowards(variab.transform.position, destinoSalvadorZ, 10 * Time.deltaTime);
-						if (variab.transform.position == destinoSalvadorZ) {
-							int kk = actual;
-							int resto = kk - 37;
+						Vector3 destinoSalvadorZ = new Vector3(destinoX, ficha.transform.position.y, destinoZ);
+						ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, destinoSalvadorZ, 10 * Time.deltaTime);
+						if (ficha.transform.position == destinoSalvadorZ) {
+							int resto = actual - 37;
 							resto = 37 - resto;
 							
 							casillas[scriptIndicarJugador.cont] = resto;
 							GameObject esRebote = GameObject.Find((casillas[scriptIndicarJugador.cont].ToString()));
-							variab.transform.position = Vector3.MoveTowards(variab.transform.position, esRebote.transform.position + (Vector3.up / 2), 10 * Time.deltaTime);
-							if (variab.transform.position == esRebote.transform.position + (Vector3.up / 2)) {
+							ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, esRebote.transform.position + (Vector3.up / 2), 10 * Time.deltaTime);
+							if (ficha.transform.position == esRebote.transform.position + (Vector3.up / 2)) {
 								casillaDestinada = actual;
 								if (casillaInicial > 0)
 									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
@@ -120,10 +118,9 @@ public class NoMovimientoNoUSO : MonoBehaviour
 				}
 				//Aqui termina la casilla especialesque se paran en {32 y 33}
 				else {
-					variab.transform.position = Vector3.MoveTowards(variab.transform.position, casillaDestino.transform.position + (Vector3.up / 2), 10 * Time.deltaTime);
-					if (variab.transform.position == casillaDestino.transform.position + (Vector3.up / 2)) {
-						int kk = actual;
-						int resto = kk - 37;
+					ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, casillaDestino.transform.position + (Vector3.up / 2), 10 * Time.deltaTime);
+					if (ficha.transform.position == casillaDestino.transform.position + (Vector3.up / 2)) {
+						int resto = actual - 37;
 						resto = 37 - resto;
 						
 						casillas[scriptIndicarJugador.cont] = resto;
@@ -150,20 +147,20 @@ public class NoMovimientoNoUSO : MonoBehaviour
 					// SALTO DE LINEA
 					if ((casillaInicial == 29 && System.Convert.ToInt32(casillas[scriptIndicarJugador.cont]) == 35) || ((casillaInicial == 30 && System.Convert.ToInt32(casillas[scriptIndicarJugador.cont]) == 35) || (casillaInicial == 30 && System.Convert.ToInt32(casillas[scriptIndicarJugador.cont]) == 36))) {
 						if (!saltarLineaCasilla) { 
-							variab.transform.position = Vector3.MoveTowards(variab.transform.position, new Vector3(variab.transform.position.x, variab.transform.position.y, -5.5f), 10 * Time.deltaTime);
-							if (variab.transform.position == new Vector3(variab.transform.position.x, variab.transform.position.y, -5.5f)) {
+							ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, new Vector3(ficha.transform.position.x, ficha.transform.position.y, -5.5f), 10 * Time.deltaTime);
+							if (ficha.transform.position == new Vector3(ficha.transform.position.x, ficha.transform.position.y, -5.5f)) {
 								float destinoX = casillaDestinoPosicion.transform.position.x;
-								Vector3 destinoSalvador = new Vector3(destinoX, variab.transform.position.y, variab.transform.position.z);
-								variab.transform.position = Vector3.MoveTowards(variab.transform.position, destinoSalvador, 10 * Time.deltaTime);
-								if (variab.transform.position == destinoSalvador)
+								Vector3 destinoSalvador = new Vector3(destinoX, ficha.transform.position.y, ficha.transform.position.z);
+								ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, destinoSalvador, 10 * Time.deltaTime);
+								if (ficha.transform.position == destinoSalvador)
 									saltarLineaCasilla = true;
 							}
 						}
 						if (saltarLineaCasilla) {
 							float destinoZ = casillaDestinoPosicion.transform.position.z;
-							Vector3 destinoSalvadorZ = new Vector3(casillaDestinoPosicion.transform.position.x, variab.transform.position.y, destinoZ);
-							variab.transform.position = Vector3.MoveTowards(variab.transform.position, destinoSalvadorZ, 10 * Time.deltaTime);
-							if (variab.transform.position == destinoSalvadorZ) {
+							Vector3 destinoSalvadorZ = new Vector3(casillaDestinoPosicion.transform.position.x, ficha.transform.position.y, destinoZ);
+							ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, destinoSalvadorZ, 10 * Time.deltaTime);
+							if (ficha.transform.position == destinoSalvadorZ) {
 								casillaDestinada = actual;
 								if (casillaInicial > 0)
 									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
@@ -177,13 +174,13 @@ public class NoMovimientoNoUSO : MonoBehaviour
 					} else { 
 						// CASILLA NORMAL
 						float destinoZ = casillaDestinoPosicion.transform.position.z;
-						Vector3 destinoSalvadorZ = new Vector3(variab.transform.position.x, variab.transform.position.y, destinoZ);
-						variab.transform.position = Vector3.MoveTowards(variab.transform.position, destinoSalvadorZ, 10 * Time.deltaTime);
-						if (variab.transform.position == destinoSalvadorZ) {
+						Vector3 destinoSalvadorZ = new Vector3(ficha.transform.position.x, ficha.transform.position.y, destinoZ);
+						ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, destinoSalvadorZ, 10 * Time.deltaTime);
+						if (ficha.transform.position == destinoSalvadorZ) {
 							float destinoX = casillaDestinoPosicion.transform.position.x;
-							Vector3 destinoSalvador = new Vector3(destinoX, variab.transform.position.y, destinoZ);
-							variab.transform.position = Vector3.MoveTowards(variab.transform.position, destinoSalvador, 10 * Time.deltaTime);
-							if (variab.transform.position == destinoSalvador) {
+							Vector3 destinoSalvador = new Vector3(destinoX, ficha.transform.position.y, destinoZ);
+							ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, destinoSalvador, 10 * Time.deltaTime);
+							if (ficha.transform.position == destinoSalvador) {
 								casillaDestinada = actual;
 								if (casillaInicial > 0)
 									scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;
@@ -200,13 +197,13 @@ public class NoMovimientoNoUSO : MonoBehaviour
 				} else { 
 					//RECTA INVERSA
 					float destinoX = casillaDestinoPosicion.transform.position.x;
-					Vector3 destinoSalvador = new Vector3(destinoX, variab.transform.position.y, variab.transform.position.z);
-					variab.transform.position = Vector3.MoveTowards(variab.transform.position, destinoSalvador, 10 * Time.deltaTime);
-					if (variab.transform.position == destinoSalvador) {
+					Vector3 destinoSalvador = new Vector3(destinoX, ficha.transform.position.y, ficha.transform.position.z);
+					ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, destinoSalvador, 10 * Time.deltaTime);
+					if (ficha.transform.position == destinoSalvador) {
 						float destinoZ = casillaDestinoPosicion.transform.position.z;
-						Vector3 destinoSalvadorZ = new Vector3(destinoX, variab.transform.position.y, destinoZ);
-						variab.transform.position = Vector3.MoveTowards(variab.transform.position, destinoSalvadorZ, 10 * Time.deltaTime);
-						if (variab.transform.position == destinoSalvadorZ) {
+						Vector3 destinoSalvadorZ = new Vector3(destinoX, ficha.transform.position.y, destinoZ);
+						ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, destinoSalvadorZ, 10 * Time.deltaTime);
+						if (ficha.transform.position == destinoSalvadorZ) {
 							casillaDestinada = actual;
 							if (casillaInicial > 0)
 								scriptPosicionesCasillaOrigen.estadoPosiciones[sitioJugador[scriptIndicarJugador.cont]] = true;

@@ -142,13 +142,13 @@ public class mostrarPruebas : MonoBehaviour {
 		if(scriptGUIPruebas.aceptarPrueba)
 		{
 			GameObject cartaReto = GameObject.Find("cartaReto");
-			GameObject cartaReto2 = GameObject.Find("camaraReto");
+			GameObject camaraReto = GameObject.Find("camaraReto");
 			// Destroying "camaraReto" here also removes the camera that CrearCamara assigned to
 			// camara.
 			temporal++;
 			textura3d.text = string.Empty;
 			Destroy(cartaReto);
-			Destroy(cartaReto2);
+			Destroy(camaraReto);
 
 		// avanzaJugador keeps the turn from advancing twice for one card; CrearCarta clears it
 		// again.

@@ -130,15 +130,14 @@ public class movimientoGrande : MonoBehaviour {
 				
 				ficha.transform.position = Vector3.MoveTowards(ficha.transform.position, casillaDestino.transform.position + (Vector3.up/2.0f), 10 * Time.deltaTime);
 				if(ficha.transform.position == casillaDestino.transform.position + (Vector3.up/2.0f)){
-					int sumar = posCasilla;
-					int restar = sumar - 53; //EL FINAL
+					int restar = posCasilla - 53; //EL FINAL
 					
 					restar = 53 - restar; //EL FINAL
 					
 					casillas[scriptIndicarJugador.cont] = restar;
 					
-					GameObject casillaDgde = GameObject.Find((casillas[scriptIndicarJugador.cont]).ToString());
-					print(casillaDgde.name+" es el nombre");
+					GameObject casillaRebote = GameObject.Find((casillas[scriptIndicarJugador.cont]).ToString());
+					print(casillaRebote.name+" es el nombre");
 				}
 			}else if(posCasilla <= 53){
 				casillaDestino = GameObject.Find((casillas[c]).ToString());

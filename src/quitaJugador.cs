@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class quitaJugador : MonoBehaviour
 {
-	private bool numero;
+	private bool quitar;
 
 	public Color color;
 
@@ -21,7 +21,7 @@ public class quitaJugador : MonoBehaviour
 		guiTexture.color = Color.white;
 		if (VarPublicas.num > 2)
 		{
-			numero = true;
+			quitar = true;
 		}
 	}
 
@@ -32,13 +32,12 @@ public class quitaJugador : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The button is re-placed every frame to stay anchored to the current screen size.
 		guiTexture.pixelInset = new Rect(Screen.width / 2 + 3, Screen.height - 61, 50f, 50f);
-		if (numero == flag)
+		if (quitar)
 		{
 			VarPublicas.num--;
-			numero = false;
+			quitar = false;
 		}
 	}
 
