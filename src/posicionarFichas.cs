@@ -36,7 +36,7 @@ public class posicionarFichas : MonoBehaviour
 	{
 		// Every created object gets these three components. The MeshCollider is always given the
 		// same mesh as the MeshFilter, so each part collides with its visible shape.
-		componentes = ((Type[])new Type[3] { typeof(MeshCollider), typeof(MeshRenderer), typeof(MeshFilter) });
+		componentes = new Type[3] { typeof(MeshCollider), typeof(MeshRenderer), typeof(MeshFilter) };
 		fichas = new Array();
 		fichasCabeza = new Array();
 	}
@@ -116,67 +116,67 @@ public class posicionarFichas : MonoBehaviour
 		{
 			// Boo's op_Addition joins the string and the int, giving "Ficha 1" for i = 0. Each
 			// object gets the three components listed in componentes.
-			GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
-			((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-			((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+			GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
+			((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+			((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
 			// Elements of colorGuardado must be boxed Color values or this cast throws. The same
 			// index selects colour, name and avatar, so colorGuardado, listaNombres, listaAvatares
 			// and listaAvataresCam each need at least num entries.
-			gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[i];
+			ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[i];
 			// Worked numbers: the start x is 0.5 left of the square's centre and i steps by 1, so
 			// the two bodies sit at x -0.5 and +0.5. The body ends up 0.4 above the square (0.5 -
 			// 0.1) and the head 0.9 above it.
-			gameObject.transform.position = posicionFicha + new Vector3(i, -0.1f, 0f);
-			gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+			ficha.transform.position = posicionFicha + new Vector3(i, -0.1f, 0f);
+			ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
 			// Only the body is renamed to the player's name; the head and disc keep "Ficha " plus
 			// a number. Coerce is needed because listaNombres is untyped.
-			gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[i], typeof(string));
+			ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[i], typeof(string));
 			// fichas and fichasCabeza are filled in the same iteration, so index k in both refers
 			// to player k's body and head. fichasCabeza holds the heads, not the picture discs.
-			fichas.Add(gameObject);
-			GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
-			((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-			((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-			gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[i];
-			gameObject2.transform.position = posicionFicha + new Vector3(i, 0.4f, 0f);
-			gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-			Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+			fichas.Add(ficha);
+			GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
+			((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+			((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+			cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[i];
+			cabeza.transform.position = posicionFicha + new Vector3(i, 0.4f, 0f);
+			cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+			Vector3 eulerAngles = cabeza.transform.eulerAngles;
 			// 490 degrees on x gives the same rotation as 130 (490 - 360). The picture disc below
 			// uses the same angle, so the two stay parallel.
 			eulerAngles.x = 490f;
-			gameObject2.transform.eulerAngles = eulerAngles;
-			GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
-			((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-			((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+			cabeza.transform.eulerAngles = eulerAngles;
+			GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
+			((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+			((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
 			// The picture disc sits 0.025 above the head and 0.04 towards -z, with a smaller scale
 			// than the head (0.6 against 0.7). Keep these offsets in step with the head's position
 			// and rotation.
-			gameObject3.transform.position = posicionFicha + new Vector3(i, 0.425f, -0.04f);
-			gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-			Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+			foto.transform.position = posicionFicha + new Vector3(i, 0.425f, -0.04f);
+			foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+			Vector3 eulerAngles2 = foto.transform.eulerAngles;
 			eulerAngles2.x = 490f;
-			gameObject3.transform.eulerAngles = eulerAngles2;
+			foto.transform.eulerAngles = eulerAngles2;
 			// Parenting with worldPositionStays true keeps the world position, rotation and scale
 			// set above, and Unity recomputes the local values against the parent's scale. Passing
 			// false would read those world values as local, and the parent's non-uniform scale
 			// would stretch the child.
-			gameObject3.transform.SetParent(gameObject2.transform, true);
+			foto.transform.SetParent(cabeza.transform, true);
 			// Picks each player's texture. When the avatar texture at this index has width 5, the
 			// camera picture at the same index is shown instead, so listaAvataresCam must hold a
 			// Texture at every such index or the cast throws.
 			if (VarPublicas.listaAvatares[i].width == 5)
 			{
-				gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[i];
+				foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[i];
 			}
 			else
 			{
-				gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[i];
+				foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[i];
 			}
 			// The same rule applies here: the head, with its picture disc, keeps its world
 			// placement when it becomes a child of the body. Moving the body later then moves all
 			// three objects together.
-			gameObject2.transform.SetParent(gameObject.transform, true);
-			fichasCabeza.Add(gameObject2);
+			cabeza.transform.SetParent(ficha.transform, true);
+			fichasCabeza.Add(cabeza);
 		}
 	}
 
@@ -186,42 +186,42 @@ public class posicionarFichas : MonoBehaviour
 		posicionFicha = posicion - new Vector3(1f, 0f, 0f);
 		for (int i = 0; i < num; i++)
 		{
-			GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
-			((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-			((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-			gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[i];
-			gameObject.transform.position = posicionFicha + new Vector3(i, -0.1f, 0f);
-			gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-			gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[i], typeof(string));
-			fichas.Add(gameObject);
-			GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
-			((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-			((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-			gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[i];
-			gameObject2.transform.position = posicionFicha + new Vector3(i, 0.4f, 0f);
-			gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-			Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+			GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
+			((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+			((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+			ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[i];
+			ficha.transform.position = posicionFicha + new Vector3(i, -0.1f, 0f);
+			ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+			ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[i], typeof(string));
+			fichas.Add(ficha);
+			GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
+			((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+			((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+			cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[i];
+			cabeza.transform.position = posicionFicha + new Vector3(i, 0.4f, 0f);
+			cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+			Vector3 eulerAngles = cabeza.transform.eulerAngles;
 			eulerAngles.x = 490f;
-			gameObject2.transform.eulerAngles = eulerAngles;
-			GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
-			((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-			((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-			gameObject3.transform.position = posicionFicha + new Vector3(i, 0.425f, -0.04f);
-			gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-			Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+			cabeza.transform.eulerAngles = eulerAngles;
+			GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", i + 1), componentes);
+			((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+			((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+			foto.transform.position = posicionFicha + new Vector3(i, 0.425f, -0.04f);
+			foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+			Vector3 eulerAngles2 = foto.transform.eulerAngles;
 			eulerAngles2.x = 490f;
-			gameObject3.transform.eulerAngles = eulerAngles2;
-			gameObject3.transform.SetParent(gameObject2.transform, true);
+			foto.transform.eulerAngles = eulerAngles2;
+			foto.transform.SetParent(cabeza.transform, true);
 			if (VarPublicas.listaAvatares[i].width == 5)
 			{
-				gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[i];
+				foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[i];
 			}
 			else
 			{
-				gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[i];
+				foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[i];
 			}
-			gameObject2.transform.SetParent(gameObject.transform, true);
-			fichasCabeza.Add(gameObject2);
+			cabeza.transform.SetParent(ficha.transform, true);
+			fichasCabeza.Add(cabeza);
 		}
 	}
 
@@ -229,54 +229,53 @@ public class posicionarFichas : MonoBehaviour
 	{
 		// A 2x2 grid: a start offset of -0.5 in both x and z puts the pieces at ±0.5 on both axes.
 		posicionFicha = posicion - new Vector3(0.5f, 0f, 0.5f);
-		// This local shadows the field num. Here it is the running player index into the
-		// VarPublicas lists, and the player count is read as this.num.
-		int num = 0;
+		// The running player index into the VarPublicas lists; the player count stays in num.
+		int jugador = 0;
 		for (int i = 0; i < 2; i++)
 		{
 			for (int j = 0; j < 2; j++)
 			{
 				// In the grid layouts the number in the name is the column j + 1, so "Ficha 1"
-				// repeats in every row. The running index num only chooses the player data.
-				GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-				((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-				gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
-				gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-				gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[num], typeof(string));
-				fichas.Add(gameObject);
-				GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject2.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
-				gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-				Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+				// repeats in every row. The running index jugador only chooses the player data.
+				GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+				((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+				ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				ficha.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
+				ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+				ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[jugador], typeof(string));
+				fichas.Add(ficha);
+				GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				cabeza.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
+				cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+				Vector3 eulerAngles = cabeza.transform.eulerAngles;
 				eulerAngles.x = 490f;
-				gameObject2.transform.eulerAngles = eulerAngles;
-				GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.transform.eulerAngles = eulerAngles;
+				GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
 				// In grids the disc's z is the row i minus 0.04, which matches the -0.04 used in
 				// the single-row layouts.
-				gameObject3.transform.position = posicionFicha + new Vector3(j, 0.425f, (float)i - 0.04f);
-				gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-				Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+				foto.transform.position = posicionFicha + new Vector3(j, 0.425f, i - 0.04f);
+				foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+				Vector3 eulerAngles2 = foto.transform.eulerAngles;
 				eulerAngles2.x = 490f;
-				gameObject3.transform.eulerAngles = eulerAngles2;
-				gameObject3.transform.SetParent(gameObject2.transform, true);
-				if (VarPublicas.listaAvatares[num].width == 5)
+				foto.transform.eulerAngles = eulerAngles2;
+				foto.transform.SetParent(cabeza.transform, true);
+				if (VarPublicas.listaAvatares[jugador].width == 5)
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[jugador];
 				}
 				else
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[jugador];
 				}
-				gameObject2.transform.SetParent(gameObject.transform, true);
-				fichasCabeza.Add(gameObject2);
-				num++;
+				cabeza.transform.SetParent(ficha.transform, true);
+				fichasCabeza.Add(cabeza);
+				jugador++;
 			}
 		}
 	}
@@ -286,7 +285,7 @@ public class posicionarFichas : MonoBehaviour
 		// 2 rows of 3 slots for 5 players. The first row sits at x -1, 0 and +1 with z -0.5, and
 		// the second row at z +0.5.
 		posicionFicha = posicion - new Vector3(1f, 0f, 0.5f);
-		int num = 0;
+		int jugador = 0;
 		for (int i = 0; i < 2; i++)
 		{
 			for (int j = 0; j < 3; j++)
@@ -294,47 +293,47 @@ public class posicionarFichas : MonoBehaviour
 				// Slots past the player count are skipped with continue, not break, so the outer
 				// loop still runs and the row shift below still applies. With 5 players only the
 				// sixth slot is skipped.
-				if (num >= this.num)
+				if (jugador >= num)
 				{
 					continue;
 				}
-				GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-				((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-				gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
-				gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-				gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[num], typeof(string));
-				fichas.Add(gameObject);
-				GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject2.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
-				gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-				Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+				GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+				((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+				ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				ficha.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
+				ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+				ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[jugador], typeof(string));
+				fichas.Add(ficha);
+				GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				cabeza.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
+				cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+				Vector3 eulerAngles = cabeza.transform.eulerAngles;
 				eulerAngles.x = 490f;
-				gameObject2.transform.eulerAngles = eulerAngles;
-				GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject3.transform.position = posicionFicha + new Vector3(j, 0.425f, (float)i - 0.04f);
-				gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-				Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+				cabeza.transform.eulerAngles = eulerAngles;
+				GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				foto.transform.position = posicionFicha + new Vector3(j, 0.425f, i - 0.04f);
+				foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+				Vector3 eulerAngles2 = foto.transform.eulerAngles;
 				eulerAngles2.x = 490f;
-				gameObject3.transform.eulerAngles = eulerAngles2;
-				gameObject3.transform.SetParent(gameObject2.transform, true);
-				if (VarPublicas.listaAvatares[num].width == 5)
+				foto.transform.eulerAngles = eulerAngles2;
+				foto.transform.SetParent(cabeza.transform, true);
+				if (VarPublicas.listaAvatares[jugador].width == 5)
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[jugador];
 				}
 				else
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[jugador];
 				}
-				gameObject2.transform.SetParent(gameObject.transform, true);
-				fichasCabeza.Add(gameObject2);
-				num++;
+				cabeza.transform.SetParent(ficha.transform, true);
+				fichasCabeza.Add(cabeza);
+				jugador++;
 			}
 			// Shifts the next row by half a step so the shorter second row is centred: row 1
 			// starts at x = -1 + 0.5 = -0.5, and its two pieces land at -0.5 and +0.5. The shift
@@ -348,48 +347,48 @@ public class posicionarFichas : MonoBehaviour
 		// A full 2x3 grid needs no slot guard, because six players fill every slot: x -1 to +1, z
 		// ±0.5.
 		posicionFicha = posicion - new Vector3(1f, 0f, 0.5f);
-		int num = 0;
+		int jugador = 0;
 		for (int i = 0; i < 2; i++)
 		{
 			for (int j = 0; j < 3; j++)
 			{
-				GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-				((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-				gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
-				gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-				gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[num], typeof(string));
-				fichas.Add(gameObject);
-				GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject2.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
-				gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-				Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+				GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+				((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+				ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				ficha.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
+				ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+				ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[jugador], typeof(string));
+				fichas.Add(ficha);
+				GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				cabeza.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
+				cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+				Vector3 eulerAngles = cabeza.transform.eulerAngles;
 				eulerAngles.x = 490f;
-				gameObject2.transform.eulerAngles = eulerAngles;
-				GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject3.transform.position = posicionFicha + new Vector3(j, 0.425f, (float)i - 0.04f);
-				gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-				Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+				cabeza.transform.eulerAngles = eulerAngles;
+				GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				foto.transform.position = posicionFicha + new Vector3(j, 0.425f, i - 0.04f);
+				foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+				Vector3 eulerAngles2 = foto.transform.eulerAngles;
 				eulerAngles2.x = 490f;
-				gameObject3.transform.eulerAngles = eulerAngles2;
-				gameObject3.transform.SetParent(gameObject2.transform, true);
-				if (VarPublicas.listaAvatares[num].width == 5)
+				foto.transform.eulerAngles = eulerAngles2;
+				foto.transform.SetParent(cabeza.transform, true);
+				if (VarPublicas.listaAvatares[jugador].width == 5)
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[jugador];
 				}
 				else
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[jugador];
 				}
-				gameObject2.transform.SetParent(gameObject.transform, true);
-				fichasCabeza.Add(gameObject2);
-				num++;
+				cabeza.transform.SetParent(ficha.transform, true);
+				fichasCabeza.Add(cabeza);
+				jugador++;
 			}
 		}
 	}
@@ -398,52 +397,52 @@ public class posicionarFichas : MonoBehaviour
 	{
 		// 2 rows of 4 slots for 7 players, with the first row at x -1.5 to +1.5.
 		posicionFicha = posicion - new Vector3(1.5f, 0f, 0.5f);
-		int num = 0;
+		int jugador = 0;
 		for (int i = 0; i < 2; i++)
 		{
 			for (int j = 0; j < 4; j++)
 			{
-				if (num >= this.num)
+				if (jugador >= num)
 				{
 					continue;
 				}
-				GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-				((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-				gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
-				gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-				gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[num], typeof(string));
-				fichas.Add(gameObject);
-				GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject2.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
-				gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-				Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+				GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+				((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+				ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				ficha.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
+				ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+				ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[jugador], typeof(string));
+				fichas.Add(ficha);
+				GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				cabeza.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
+				cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+				Vector3 eulerAngles = cabeza.transform.eulerAngles;
 				eulerAngles.x = 490f;
-				gameObject2.transform.eulerAngles = eulerAngles;
-				GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject3.transform.position = posicionFicha + new Vector3(j, 0.425f, (float)i - 0.04f);
-				gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-				Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+				cabeza.transform.eulerAngles = eulerAngles;
+				GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				foto.transform.position = posicionFicha + new Vector3(j, 0.425f, i - 0.04f);
+				foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+				Vector3 eulerAngles2 = foto.transform.eulerAngles;
 				eulerAngles2.x = 490f;
-				gameObject3.transform.eulerAngles = eulerAngles2;
-				gameObject3.transform.SetParent(gameObject2.transform, true);
-				if (VarPublicas.listaAvatares[num].width == 5)
+				foto.transform.eulerAngles = eulerAngles2;
+				foto.transform.SetParent(cabeza.transform, true);
+				if (VarPublicas.listaAvatares[jugador].width == 5)
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[jugador];
 				}
 				else
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[jugador];
 				}
-				gameObject2.transform.SetParent(gameObject.transform, true);
-				fichasCabeza.Add(gameObject2);
-				num++;
+				cabeza.transform.SetParent(ficha.transform, true);
+				fichasCabeza.Add(cabeza);
+				jugador++;
 			}
 			// Half-step shift for the second row. The first row's 4 pieces sit at x -1.5 to +1.5,
 			// so the remaining 3 start at -1 and land at -1, 0 and +1.
@@ -455,48 +454,48 @@ public class posicionarFichas : MonoBehaviour
 	{
 		// A full 2x4 grid: x -1.5 to +1.5, z ±0.5.
 		posicionFicha = posicion - new Vector3(1.5f, 0f, 0.5f);
-		int num = 0;
+		int jugador = 0;
 		for (int i = 0; i < 2; i++)
 		{
 			for (int j = 0; j < 4; j++)
 			{
-				GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-				((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-				gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
-				gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-				gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[num], typeof(string));
-				fichas.Add(gameObject);
-				GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject2.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
-				gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-				Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+				GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+				((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+				ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				ficha.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
+				ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+				ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[jugador], typeof(string));
+				fichas.Add(ficha);
+				GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				cabeza.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
+				cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+				Vector3 eulerAngles = cabeza.transform.eulerAngles;
 				eulerAngles.x = 490f;
-				gameObject2.transform.eulerAngles = eulerAngles;
-				GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject3.transform.position = posicionFicha + new Vector3(j, 0.425f, (float)i - 0.04f);
-				gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-				Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+				cabeza.transform.eulerAngles = eulerAngles;
+				GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				foto.transform.position = posicionFicha + new Vector3(j, 0.425f, i - 0.04f);
+				foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+				Vector3 eulerAngles2 = foto.transform.eulerAngles;
 				eulerAngles2.x = 490f;
-				gameObject3.transform.eulerAngles = eulerAngles2;
-				gameObject3.transform.SetParent(gameObject2.transform, true);
-				if (VarPublicas.listaAvatares[num].width == 5)
+				foto.transform.eulerAngles = eulerAngles2;
+				foto.transform.SetParent(cabeza.transform, true);
+				if (VarPublicas.listaAvatares[jugador].width == 5)
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[jugador];
 				}
 				else
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[jugador];
 				}
-				gameObject2.transform.SetParent(gameObject.transform, true);
-				fichasCabeza.Add(gameObject2);
-				num++;
+				cabeza.transform.SetParent(ficha.transform, true);
+				fichasCabeza.Add(cabeza);
+				jugador++;
 			}
 		}
 	}
@@ -505,48 +504,48 @@ public class posicionarFichas : MonoBehaviour
 	{
 		// A full 3x3 grid, centred: x and z are each -1, 0 and +1.
 		posicionFicha = posicion - new Vector3(1f, 0f, 1f);
-		int num = 0;
+		int jugador = 0;
 		for (int i = 0; i < 3; i++)
 		{
 			for (int j = 0; j < 3; j++)
 			{
-				GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-				((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-				gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
-				gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-				gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[num], typeof(string));
-				fichas.Add(gameObject);
-				GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject2.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
-				gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-				Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+				GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+				((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+				ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				ficha.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
+				ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+				ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[jugador], typeof(string));
+				fichas.Add(ficha);
+				GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				cabeza.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
+				cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+				Vector3 eulerAngles = cabeza.transform.eulerAngles;
 				eulerAngles.x = 490f;
-				gameObject2.transform.eulerAngles = eulerAngles;
-				GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject3.transform.position = posicionFicha + new Vector3(j, 0.425f, (float)i - 0.04f);
-				gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-				Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+				cabeza.transform.eulerAngles = eulerAngles;
+				GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				foto.transform.position = posicionFicha + new Vector3(j, 0.425f, i - 0.04f);
+				foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+				Vector3 eulerAngles2 = foto.transform.eulerAngles;
 				eulerAngles2.x = 490f;
-				gameObject3.transform.eulerAngles = eulerAngles2;
-				gameObject3.transform.SetParent(gameObject2.transform, true);
-				if (VarPublicas.listaAvatares[num].width == 5)
+				foto.transform.eulerAngles = eulerAngles2;
+				foto.transform.SetParent(cabeza.transform, true);
+				if (VarPublicas.listaAvatares[jugador].width == 5)
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[jugador];
 				}
 				else
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[jugador];
 				}
-				gameObject2.transform.SetParent(gameObject.transform, true);
-				fichasCabeza.Add(gameObject2);
-				num++;
+				cabeza.transform.SetParent(ficha.transform, true);
+				fichasCabeza.Add(cabeza);
+				jugador++;
 			}
 		}
 	}
@@ -555,52 +554,52 @@ public class posicionarFichas : MonoBehaviour
 	{
 		// 3 rows of 4 slots for 10 players, at z -1, 0 and +1.
 		posicionFicha = posicion - new Vector3(1.5f, 0f, 1f);
-		int num = 0;
+		int jugador = 0;
 		for (int i = 0; i < 3; i++)
 		{
 			for (int j = 0; j < 4; j++)
 			{
-				if (num >= this.num)
+				if (jugador >= num)
 				{
 					continue;
 				}
-				GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-				((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-				gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
-				gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-				gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[num], typeof(string));
-				fichas.Add(gameObject);
-				GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject2.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
-				gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-				Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+				GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+				((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+				ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				ficha.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
+				ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+				ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[jugador], typeof(string));
+				fichas.Add(ficha);
+				GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				cabeza.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
+				cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+				Vector3 eulerAngles = cabeza.transform.eulerAngles;
 				eulerAngles.x = 490f;
-				gameObject2.transform.eulerAngles = eulerAngles;
-				GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject3.transform.position = posicionFicha + new Vector3(j, 0.425f, (float)i - 0.04f);
-				gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-				Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+				cabeza.transform.eulerAngles = eulerAngles;
+				GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				foto.transform.position = posicionFicha + new Vector3(j, 0.425f, i - 0.04f);
+				foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+				Vector3 eulerAngles2 = foto.transform.eulerAngles;
 				eulerAngles2.x = 490f;
-				gameObject3.transform.eulerAngles = eulerAngles2;
-				gameObject3.transform.SetParent(gameObject2.transform, true);
-				if (VarPublicas.listaAvatares[num].width == 5)
+				foto.transform.eulerAngles = eulerAngles2;
+				foto.transform.SetParent(cabeza.transform, true);
+				if (VarPublicas.listaAvatares[jugador].width == 5)
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[jugador];
 				}
 				else
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[jugador];
 				}
-				gameObject2.transform.SetParent(gameObject.transform, true);
-				fichasCabeza.Add(gameObject2);
-				num++;
+				cabeza.transform.SetParent(ficha.transform, true);
+				fichasCabeza.Add(cabeza);
+				jugador++;
 			}
 			// Only the third row is shifted, and by a full step. Rows 0 and 1 hold 8 pieces, so
 			// the remaining 2 start at x = -1.5 + 1 = -0.5 and land at -0.5 and +0.5.
@@ -615,52 +614,52 @@ public class posicionarFichas : MonoBehaviour
 	{
 		// 3 rows of 4 slots for 11 players, at z -1, 0 and +1.
 		posicionFicha = posicion - new Vector3(1.5f, 0f, 1f);
-		int num = 0;
+		int jugador = 0;
 		for (int i = 0; i < 3; i++)
 		{
 			for (int j = 0; j < 4; j++)
 			{
-				if (num >= this.num)
+				if (jugador >= num)
 				{
 					continue;
 				}
-				GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-				((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-				gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
-				gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-				gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[num], typeof(string));
-				fichas.Add(gameObject);
-				GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject2.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
-				gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-				Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+				GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+				((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+				ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				ficha.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
+				ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+				ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[jugador], typeof(string));
+				fichas.Add(ficha);
+				GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				cabeza.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
+				cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+				Vector3 eulerAngles = cabeza.transform.eulerAngles;
 				eulerAngles.x = 490f;
-				gameObject2.transform.eulerAngles = eulerAngles;
-				GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject3.transform.position = posicionFicha + new Vector3(j, 0.425f, (float)i - 0.04f);
-				gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-				Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+				cabeza.transform.eulerAngles = eulerAngles;
+				GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				foto.transform.position = posicionFicha + new Vector3(j, 0.425f, i - 0.04f);
+				foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+				Vector3 eulerAngles2 = foto.transform.eulerAngles;
 				eulerAngles2.x = 490f;
-				gameObject3.transform.eulerAngles = eulerAngles2;
-				gameObject3.transform.SetParent(gameObject2.transform, true);
-				if (VarPublicas.listaAvatares[num].width == 5)
+				foto.transform.eulerAngles = eulerAngles2;
+				foto.transform.SetParent(cabeza.transform, true);
+				if (VarPublicas.listaAvatares[jugador].width == 5)
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[jugador];
 				}
 				else
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[jugador];
 				}
-				gameObject2.transform.SetParent(gameObject.transform, true);
-				fichasCabeza.Add(gameObject2);
-				num++;
+				cabeza.transform.SetParent(ficha.transform, true);
+				fichasCabeza.Add(cabeza);
+				jugador++;
 			}
 			// Only the third row is shifted, and by half a step. After 8 pieces the remaining 3
 			// start at x = -1.5 + 0.5 = -1 and land at -1, 0 and +1.
@@ -675,48 +674,48 @@ public class posicionarFichas : MonoBehaviour
 	{
 		// A full 3x4 grid: x -1.5 to +1.5, z -1 to +1.
 		posicionFicha = posicion - new Vector3(1.5f, 0f, 1f);
-		int num = 0;
+		int jugador = 0;
 		for (int i = 0; i < 3; i++)
 		{
 			for (int j = 0; j < 4; j++)
 			{
-				GameObject gameObject = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject.GetComponent(typeof(MeshFilter))).mesh = malla;
-				((MeshCollider)gameObject.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
-				gameObject.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
-				gameObject.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
-				gameObject.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[num], typeof(string));
-				fichas.Add(gameObject);
-				GameObject gameObject2 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject2.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject2.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject2.renderer.material.color = (Color)VarPublicas.colorGuardado[num];
-				gameObject2.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
-				gameObject2.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
-				Vector3 eulerAngles = gameObject2.transform.eulerAngles;
+				GameObject ficha = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)ficha.GetComponent(typeof(MeshFilter))).mesh = malla;
+				((MeshCollider)ficha.GetComponent(typeof(MeshCollider))).sharedMesh = malla;
+				ficha.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				ficha.transform.position = posicionFicha + new Vector3(j, -0.1f, i);
+				ficha.transform.localScale = new Vector3(0.5f, 0.4f, 0.5f);
+				ficha.name = (string)RuntimeServices.Coerce(VarPublicas.listaNombres[jugador], typeof(string));
+				fichas.Add(ficha);
+				GameObject cabeza = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)cabeza.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)cabeza.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				cabeza.renderer.material.color = (Color)VarPublicas.colorGuardado[jugador];
+				cabeza.transform.position = posicionFicha + new Vector3(j, 0.4f, i);
+				cabeza.transform.localScale = new Vector3(0.7f, 0.05f, 0.7f);
+				Vector3 eulerAngles = cabeza.transform.eulerAngles;
 				eulerAngles.x = 490f;
-				gameObject2.transform.eulerAngles = eulerAngles;
-				GameObject gameObject3 = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
-				((MeshFilter)gameObject3.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
-				((MeshCollider)gameObject3.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
-				gameObject3.transform.position = posicionFicha + new Vector3(j, 0.425f, (float)i - 0.04f);
-				gameObject3.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
-				Vector3 eulerAngles2 = gameObject3.transform.eulerAngles;
+				cabeza.transform.eulerAngles = eulerAngles;
+				GameObject foto = new GameObject(RuntimeServices.op_Addition("Ficha ", j + 1), componentes);
+				((MeshFilter)foto.GetComponent(typeof(MeshFilter))).mesh = mallaCabeza;
+				((MeshCollider)foto.GetComponent(typeof(MeshCollider))).sharedMesh = mallaCabeza;
+				foto.transform.position = posicionFicha + new Vector3(j, 0.425f, i - 0.04f);
+				foto.transform.localScale = new Vector3(0.6f, 0.03f, 0.6f);
+				Vector3 eulerAngles2 = foto.transform.eulerAngles;
 				eulerAngles2.x = 490f;
-				gameObject3.transform.eulerAngles = eulerAngles2;
-				gameObject3.transform.SetParent(gameObject2.transform, true);
-				if (VarPublicas.listaAvatares[num].width == 5)
+				foto.transform.eulerAngles = eulerAngles2;
+				foto.transform.SetParent(cabeza.transform, true);
+				if (VarPublicas.listaAvatares[jugador].width == 5)
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvataresCam[jugador];
 				}
 				else
 				{
-					gameObject3.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[num];
+					foto.renderer.material.mainTexture = (Texture)VarPublicas.listaAvatares[jugador];
 				}
-				gameObject2.transform.SetParent(gameObject.transform, true);
-				fichasCabeza.Add(gameObject2);
-				num++;
+				cabeza.transform.SetParent(ficha.transform, true);
+				fichasCabeza.Add(cabeza);
+				jugador++;
 			}
 		}
 	}
