@@ -15,10 +15,10 @@ public class AvatarSelector : MonoBehaviour
 	{
 		// Screen size is read once here, so a later resize leaves this stale; a 1280x720 screen
 		// gives x 420, height 575.
-		posArea = new Rect((float)(Screen.width / 2 - 220), (float)70, (float)90, (float)(Screen.height - 145));
-		opAvatar = new GUILayoutOption[]{GUILayout.Width((float)60), GUILayout.Height((float)60)};
+		posArea = new Rect(Screen.width / 2 - 220, 70, 90, Screen.height - 145);
+		opAvatar = new GUILayoutOption[]{GUILayout.Width(60), GUILayout.Height(60)};
 		scroll = Vector2.zero;
-		opScroll = new GUILayoutOption[]{GUILayout.Width((float)90), GUILayout.Height(posArea.height)};
+		opScroll = new GUILayoutOption[]{GUILayout.Width(90), GUILayout.Height(posArea.height)};
 	}
 	public void OnGUI()
 	{

@@ -65,13 +65,13 @@ public class ChallengeManager : UnityEngine.MonoBehaviour
 		// Landing on 53 ends the game, and no card is created.
 		if (scriptMovimiento.casillaDestinada == 53)
 		{
-			UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("HAS GANADO, jugador! ", VarPublicas.listaNombres[scriptIndicarJugador.cont]));
+			print(RuntimeServices.op_Addition("HAS GANADO, jugador! ", VarPublicas.listaNombres[scriptIndicarJugador.cont]));
 			camaraGanador.camera.depth = 5;
 			ganador = true;
 		}
 		else
 		{
-			UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("VAMOOOOOOS ", scriptMovimiento.casillaDestinada));
+			print(RuntimeServices.op_Addition("VAMOOOOOOS ", scriptMovimiento.casillaDestinada));
 			// A value of -1 marks a square with no green effect. Any other value indexes
 			// logoVerdeActivado.
 			if (sCasillasVerdes.activarVerdesAlCaer[scriptMovimiento.casillaDestinada] != -1)
@@ -119,7 +119,7 @@ public class ChallengeManager : UnityEngine.MonoBehaviour
 			// The camera starts at z = -5 and orbits the card, so z reaches 0 only halfway through
 			// the flip. The text is filled in from then on, once the turned face is in view.
 			// Squares count from 1, hence the index minus one.
-			if (!(camara.transform.position.z < 0))
+			if (camara.transform.position.z >= 0)
 				textura3d.text = (string)RuntimeServices.Coerce(scriptGenerarPruebas.todosTextosJuntos[scriptMovimiento.casillaDestinada - 1], typeof(string));
 			// RotateAround never lands exactly on z = 5, so the camera is snapped there once it
 			// comes close. Five is its distance from the card.

@@ -47,22 +47,14 @@ public class GuiJuego2 : UnityEngine.MonoBehaviour
 		if (camPov.depth == 2)
 		{
 			senal.SetActive(false);
+			for (int i = 0; i < VarPublicas.num; i++)
 			{
-				int i = default(int);
-				for (i = 0; i < VarPublicas.num; i++)
-				{
-					// fichasCabeza holds untyped elements, so each one is coerced to GameObject
-					// before use; it must hold at least VarPublicas.num entries.
-					object elemento = scriptPosicionarFichas.fichasCabeza[i];
-					if (!(elemento is UnityEngine.GameObject))
-					{
-						elemento = (UnityEngine.GameObject)Boo.Lang.Runtime.RuntimeServices.Coerce(elemento, typeof(UnityEngine.GameObject));
-					}
-					UnityEngine.GameObject ficha = ((UnityEngine.GameObject)elemento);
-					UnityEngine.Vector3 angulos = ficha.transform.eulerAngles;
-					angulos.x = 0;
-					ficha.transform.eulerAngles = angulos;
-				}
+				// fichasCabeza holds untyped elements, so each one is cast to GameObject before
+				// use; it must hold at least VarPublicas.num entries.
+				UnityEngine.GameObject ficha = (UnityEngine.GameObject)scriptPosicionarFichas.fichasCabeza[i];
+				UnityEngine.Vector3 angulos = ficha.transform.eulerAngles;
+				angulos.x = 0;
+				ficha.transform.eulerAngles = angulos;
 			}
 			camPicada.depth = 2;
 			// The background canvas follows whichever camera is now on top.
@@ -77,20 +69,12 @@ public class GuiJuego2 : UnityEngine.MonoBehaviour
 			if (camPicada.depth == 2)
 			{
 				senal.SetActive(true);
+				for (int i = 0; i < VarPublicas.num; i++)
 				{
-					int i = default(int);
-					for (i = 0; i < VarPublicas.num; i++)
-					{
-						object elemento = scriptPosicionarFichas.fichasCabeza[i];
-						if (!(elemento is UnityEngine.GameObject))
-						{
-							elemento = (UnityEngine.GameObject)Boo.Lang.Runtime.RuntimeServices.Coerce(elemento, typeof(UnityEngine.GameObject));
-						}
-						UnityEngine.GameObject ficha = ((UnityEngine.GameObject)elemento);
-						UnityEngine.Vector3 angulos = ficha.transform.eulerAngles;
-						angulos.x = 50;
-						ficha.transform.eulerAngles = angulos;
-					}
+					UnityEngine.GameObject ficha = (UnityEngine.GameObject)scriptPosicionarFichas.fichasCabeza[i];
+					UnityEngine.Vector3 angulos = ficha.transform.eulerAngles;
+					angulos.x = 50;
+					ficha.transform.eulerAngles = angulos;
 				}
 				camPicada.depth = 0;
 				camAll.depth = 2;
@@ -132,15 +116,12 @@ public class GuiJuego2 : UnityEngine.MonoBehaviour
 	}
 	public virtual void Salir ()
 	{
+		for (int i = 0; i < VarPublicas.num; i++)
 		{
-			int i = default(int);
-			for (i = 0; i < VarPublicas.num; i++)
-			{
-				// Resets each player's avatar textures before the first scene is loaded again.
-				VarPublicas.listaAvatares[i] = new UnityEngine.Texture2D(5, 5);
-				VarPublicas.listaAvataresCam[i] = new UnityEngine.WebCamTexture();
-				VarPublicas.tableroGrande = false;
-			}
+			// Resets each player's avatar textures before the first scene is loaded again.
+			VarPublicas.listaAvatares[i] = new UnityEngine.Texture2D(5, 5);
+			VarPublicas.listaAvataresCam[i] = new UnityEngine.WebCamTexture();
+			VarPublicas.tableroGrande = false;
 		}
 		UnityEngine.Application.LoadLevel(0);
 	}

@@ -17,7 +17,7 @@ public class MusicaBucle : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			((UnityEngine.AudioSource)(musicaBelbeRex.GetComponent(typeof(UnityEngine.AudioSource)))).clip = (UnityEngine.AudioClip)null;
+			((UnityEngine.AudioSource)(musicaBelbeRex.GetComponent(typeof(UnityEngine.AudioSource)))).clip = null;
 			UnityEngine.Object.Destroy(musica);
 		}
 	}
@@ -28,7 +28,7 @@ public class MusicaBucle : UnityEngine.MonoBehaviour
 		if (!VarPublicas.mostrarCompania)
 		{
 			musicaBelbeRex.SetActive(false);
-			((UnityEngine.Behaviour)((UnityEngine.AudioSource)(musica.GetComponent(typeof(UnityEngine.AudioSource))))).enabled = true;
+			((UnityEngine.AudioSource)(musica.GetComponent(typeof(UnityEngine.AudioSource)))).enabled = true;
 			((audioJuego)(musica.GetComponent(typeof(audioJuego)))).fueraIntro = true;
 		}
 	}

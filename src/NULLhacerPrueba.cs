@@ -34,17 +34,17 @@ public class NULLhacerPrueba : MonoBehaviour
             this.carta.transform.position = Vector3.MoveTowards(this.carta.transform.position, new Vector3(0f, 50f, 0f), 300f * Time.deltaTime);
             if (this.carta.transform.position == new Vector3(0f, 50f, 0f))
             {
-                base.StartCoroutine(this.Esperar());
+                StartCoroutine(this.Esperar());
             }
         }
         if (this.efectoGirar)
         {
             this.camara.transform.RotateAround(this.carta.transform.position, Vector3.up, 200f * Time.deltaTime);
-            if (!(this.camara.transform.position.z < 0f))
+            if (this.camara.transform.position.z >= 0f)
             {
                 this.textura3d.text = "Prueba\n numero: \n" + this.reto;
             }
-            if (!(this.camara.transform.position.z <= 4.99f))
+            if (this.camara.transform.position.z > 4.99f)
             {
                 this.camara.transform.position = new Vector3(0f, 50f, 5f);
                 this.camara.transform.LookAt(this.carta.transform);
@@ -66,7 +66,7 @@ public class NULLhacerPrueba : MonoBehaviour
     {
         if (!this.retoActivo)
         {
-            if (GUILayout.Button("Reto", new GUILayoutOption[0]))
+            if (GUILayout.Button("Reto"))
             {
                 this.CrearCarta();
                 this.CrearCamara();
@@ -78,8 +78,8 @@ public class NULLhacerPrueba : MonoBehaviour
             GameObject cartaExistente = GameObject.Find("cartaReto");
             GameObject camaraExistente = GameObject.Find("camaraReto");
             this.textura3d.text = string.Empty;
-            Component.Destroy(cartaExistente);
-            Component.Destroy(camaraExistente);
+            Destroy(cartaExistente);
+            Destroy(camaraExistente);
             this.retoActivo = false;
             this.efectoGirar = false;
             this.StopAllCoroutines();

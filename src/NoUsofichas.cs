@@ -48,11 +48,11 @@ public class NoUsofichas : MonoBehaviour
 					continue;
 				}
 				GameObject ficha = (GameObject)fichas[i];
-				float nuevaX = (float)(ficha.transform.position.x + k);
+				float nuevaX = ficha.transform.position.x + k;
 				Vector3 position = ficha.transform.position;
 				position.x = nuevaX;
 				ficha.transform.position = position;
-				float nuevaZ = (float)(ficha.transform.position.z - j);
+				float nuevaZ = ficha.transform.position.z - j;
 				Vector3 position2 = ficha.transform.position;
 				position2.z = nuevaZ;
 				ficha.transform.position = position2;

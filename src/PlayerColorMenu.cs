@@ -31,16 +31,10 @@ public class PlayerColorMenu : MonoBehaviour
 	public void Awake()
 	{
 		// With an 800×600 screen this gives x 275, y 65, width 595, height 465.
-		posArea = new Rect((float)(Screen.width / 2 - 125), 65f, (float)(Screen.width / 2 + 195), (float)(Screen.height - 135));
+		posArea = new Rect(Screen.width / 2 - 125, 65f, Screen.width / 2 + 195, Screen.height - 135);
 		scroll = Vector2.zero;
-		GUILayoutOption[] array = new GUILayoutOption[2];
-		array[0] = GUILayout.Width(280f);
-		array[1] = GUILayout.Height(posArea.height);
-		opScroll = array;
-		GUILayoutOption[] array2 = new GUILayoutOption[2];
-		array2[0] = GUILayout.Width(200f);
-		array2[1] = GUILayout.Height(45f);
-		opBoton = array2;
+		opScroll = new GUILayoutOption[2] { GUILayout.Width(280f), GUILayout.Height(posArea.height) };
+		opBoton = new GUILayoutOption[2] { GUILayout.Width(200f), GUILayout.Height(45f) };
 		nombreJugador = new string[12]
 		{
 			"Jugador 1", "Jugador 2", "Jugador 3", "Jugador 4", "Jugador 5", "Jugador 6", "Jugador 7", "Jugador 8", "Jugador 9", "Jugador 10",
@@ -80,9 +74,9 @@ public class PlayerColorMenu : MonoBehaviour
 			color.SetActive(true);
 			menu.SetActive(false);
 			GUI.skin = null;
-			ponerColor.GetComponent<GUITexture>().pixelInset = new Rect((float)(Screen.width / 2 + 30), (float)(Screen.height / 2 - 40), 50f, 50f);
-			quitarColor.GetComponent<GUITexture>().pixelInset = new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 - 40), 50f, 50f);
-			color.GetComponent<GUITexture>().pixelInset = new Rect((float)(Screen.width / 2), (float)(Screen.height / 2 - 40), 30f, 30f);
+			ponerColor.GetComponent<GUITexture>().pixelInset = new Rect(Screen.width / 2 + 30, Screen.height / 2 - 40, 50f, 50f);
+			quitarColor.GetComponent<GUITexture>().pixelInset = new Rect(Screen.width / 2 - 50, Screen.height / 2 - 40, 50f, 50f);
+			color.GetComponent<GUITexture>().pixelInset = new Rect(Screen.width / 2, Screen.height / 2 - 40, 30f, 30f);
 			GUILayout.BeginArea(posArea);
 			// The field accepts at most 10 characters.
 			nombreJugador[codigoJugador] = GUILayout.TextField(nombreJugador[codigoJugador], 10);

@@ -15,14 +15,10 @@ public class TokenMover : UnityEngine.MonoBehaviour
 	private bool moviendose;
 	public virtual void Start ()
 	{
+		// Every token starts on square 0.
+		for (int indice = 0; indice < UnityScript.Lang.Extensions.get_length(fichas); indice++)
 		{
-			int indice = default(int);
-			// Every token starts on square 0.
-			for (indice = 0; indice < UnityScript.Lang.Extensions.get_length(fichas); indice++)
-			{
-				int casillaInicial = 0;
-				casillas.Add(casillaInicial);
-			}
+			casillas.Add(0);
 		}
 	}
 	public virtual void Update ()
@@ -38,7 +34,7 @@ public class TokenMover : UnityEngine.MonoBehaviour
 			resultado = UnityEngine.Random.Range(1, 7);
 			int casillaActual = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(casillas[contFicha]);
 			casillas[contFicha] = casillaActual + resultado;
-			UnityEngine.MonoBehaviour.print(resultado);
+			print(resultado);
 			moviendose = true;
 		}
 		if (moviendose)

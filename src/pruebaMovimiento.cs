@@ -15,13 +15,9 @@ public class pruebaMovimiento : UnityEngine.MonoBehaviour
 	private bool moviendose;
 	public virtual void Start ()
 	{
+		for (int indice = 0; indice < UnityScript.Lang.Extensions.get_length(fichas); indice++)
 		{
-			int indice = default(int);
-			for (indice = 0; indice < UnityScript.Lang.Extensions.get_length(fichas); indice++)
-			{
-				int casillaInicial = 0;
-				casillas.Add(casillaInicial);
-			}
+			casillas.Add(0);
 		}
 	}
 	public virtual void Update ()
@@ -36,7 +32,7 @@ public class pruebaMovimiento : UnityEngine.MonoBehaviour
 			resultado = UnityEngine.Random.Range(1, 7);
 			int casillaActual = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(casillas[contFicha]);
 			casillas[contFicha] = casillaActual + resultado;
-			UnityEngine.MonoBehaviour.print(casillas[contFicha]);
+			print(casillas[contFicha]);
 			moviendose = true;
 		}
 		if (moviendose)
