@@ -90,17 +90,16 @@ public class menuPpal : MonoBehaviour
 			// The count is incremented before the lookup, so "Jugador N" names the newly added
 			// player and num-1 is its zero-based slot.
 			VarPublicas.num++;
-			GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("Jugador ", VarPublicas.num));
+			GameObject fila = GameObject.Find(RuntimeServices.op_Addition("Jugador ", VarPublicas.num));
 			desactivaJugador[VarPublicas.num - 1].SetActive(true);
-			gameObject.GetComponent<Image>().sprite = imagenBloqueo;
-			int a = 0;
-			Color color = gameObject.GetComponent<Image>().color;
+			fila.GetComponent<Image>().sprite = imagenBloqueo;
+			Color color = fila.GetComponent<Image>().color;
 			// Alpha 0 hides the lock image on the row just unlocked.
-			color.a = Convert.ToSingle(a);
-			gameObject.GetComponent<Image>().color = color;
+			color.a = 0;
+			fila.GetComponent<Image>().color = color;
 			// Each added player scrolls 0.1 further down; for example, going from 2 to 5 players
 			// moves the value from 1.0 to 0.7.
-			valorScroll -= 0.10000000149011612;
+			valorScroll -= 0.1f;
 			scrollBar.value = (float)valorScroll;
 		}
 	}
@@ -111,16 +110,15 @@ public class menuPpal : MonoBehaviour
 		{
 			// Here the order is reversed: the row is found and reset before the decrement, so it
 			// targets the player being removed.
-			GameObject gameObject = GameObject.Find(RuntimeServices.op_Addition("Jugador ", VarPublicas.num));
+			GameObject fila = GameObject.Find(RuntimeServices.op_Addition("Jugador ", VarPublicas.num));
 			desactivaJugador[VarPublicas.num - 1].SetActive(false);
-			gameObject.GetComponent<Image>().sprite = imagenBloqueo;
-			int a = 255;
-			Color color = gameObject.GetComponent<Image>().color;
+			fila.GetComponent<Image>().sprite = imagenBloqueo;
+			Color color = fila.GetComponent<Image>().color;
 			// Restores the lock image's alpha on the removed row.
-			color.a = Convert.ToSingle(a);
-			gameObject.GetComponent<Image>().color = color;
+			color.a = 255;
+			fila.GetComponent<Image>().color = color;
 			VarPublicas.num--;
-			valorScroll += 0.10000000149011612;
+			valorScroll += 0.1f;
 			scrollBar.value = (float)valorScroll;
 		}
 	}
