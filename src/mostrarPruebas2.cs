@@ -167,7 +167,7 @@ public class mostrarPruebas2 : MonoBehaviour
             //Si el jugador no debe repetir el turno
             if(avanzaJugador == false)
             {
-                /*Sólo podrá pasar al siguiente turno si ha realizado la prueba, veLooir script FIN PRUEBAS*/
+                /*Sólo podrá pasar al siguiente turno si ha realizado la prueba, ver script FIN PRUEBAS*/
                 scriptBotonDado.verGUI = true;
                 // cont is advanced before the tokens are rescaled, so cont - 1 is the player who
                 // just played.
@@ -175,7 +175,7 @@ public class mostrarPruebas2 : MonoBehaviour
                 //Ponemos la parte de abajo de la pantalla otra vez
                 canvasJugador.SetActive(true);
                 canvasVerde.SetActive(true);
-                //Cambiarmos la posición del cXotillo
+                //Cambiarmos la posición del cotillo
                 GameObject fichaMove = scriptPosicionarFichas.fichasCabeza[scriptIndicarJugador.cont - 1] as GameObject;
                 // Shrinks the finished player's token back to normal size.
                 fichaMove.transform.localScale = new Vector3(1.4f,.05f,1.6f);
