@@ -67,9 +67,9 @@ public class movimientoFALSO : MonoBehaviour {
 			
 			// The spot this player held, if any yet, is shrunk back to height 1 before a new one is chosen.
 			if (posicionDeFichaParaLiberar != null) {
-			Vector3 tamanoLiberar = posicionDeFichaParaLiberar.GetComponent<BoxCollider>().size;
-			tamanoLiberar.y = 1;
-			posicionDeFichaParaLiberar.GetComponent<BoxCollider>().size = tamanoLiberar;
+				Vector3 tamanoLiberar = posicionDeFichaParaLiberar.GetComponent<BoxCollider>().size;
+				tamanoLiberar.y = 1;
+				posicionDeFichaParaLiberar.GetComponent<BoxCollider>().size = tamanoLiberar;
 			}
 			
 			
